@@ -1,0 +1,534 @@
+namespace ManagedDirectX.DXGI
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Locally unique adapter id made of two 32-bit halves.
+	/// </summary>
+	public struct LuID
+	{
+		int lowPart;
+		int highPart;
+
+		public int LowPart
+		{
+			get { return this.lowPart; }
+			set { this.lowPart = value; }
+		}
+
+		public int HighPart
+		{
+            get { return this.highPart; }
+			set { this.highPart = value; }
+		}
+
+		public LuID(int lowPart, int highPart)
+		{
+			this.LowPart = lowPart;
+			this.HighPart = highPart;
+		}
+
+		/// <summary>
+		/// The high part is printed first, for example "H:0 L:1234".
+		/// </summary>
+		public override string ToString()
+		{
+			string Text = string.Format("H:{0} L:{1}", this.HighPart, this.LowPart);
+			return Text;
+		}
+	}
+
+	/// <summary>
+	/// Adapter identity and memory sizes; the three memory counts are held in int.
+	/// </summary>
+	public struct AdapterDescription
+	{
+		string description;
+		int vendorId;
+		int deviceId;
+		int subSysId;
+		int revision;
+		int dedicatedVideoMemory;
+		int dedicatedSystemMemory;
+		int sharedSystemMemory;
+		LuID adapterLuid;
+		/// <summary>
+		/// The setter marks its value for ANSI string marshalling.
+		/// </summary>
+		public string Description 
+		{
+			get { return this.description; }
+			[param: MarshalAs(UnmanagedType.LPStr)] set { this.description = value; }
+		}
+		public int VendorId 
+		{
+			get { return this.vendorId; }
+			set { this.vendorId = value; }
+		}
+		public int DeviceId 
+		{
+			get { return this.deviceId; }
+			set { this.deviceId = value; }
+		}
+		public int SubSysId 
+		{
+			get { return this.subSysId; }
+			set { this.subSysId = value; }
+		}
+		public int Revision 
+		{
+			get { return this.revision; }
+			set { this.revision = value; }
+		}
+		public int DedicatedVideoMemory 
+		{
+			get { return this.dedicatedVideoMemory; }
+			set { this.dedicatedVideoMemory = value; }
+		}
+		public int DedicatedSystemMemory 
+		{
+			get { return this.dedicatedSystemMemory; }
+			set { this.dedicatedSystemMemory = value; }
+		}
+		public int SharedSystemMemory 
+		{
+			get { return this.sharedSystemMemory; }
+			set { this.sharedSystemMemory = value; }
+		}
+		public LuID AdapterLuid 
+		{ 
+			get { return this.adapterLuid; }
+			set { this.adapterLuid = value; }
+		}
+	}
+    
+    /// <summary>
+    /// Same fields as AdapterDescription plus the adapter flags.
+    /// </summary>
+    public struct AdapterDescription1
+    {
+        string description;
+        int vendorId;
+        int deviceId;
+        int subSysId;
+        int revision;
+        int dedicatedVideoMemory;
+        int dedicatedSystemMemory;
+        int sharedSystemMemory;
+        LuID adapterLuid;
+        AdapterFlag flags;
+        public string Description
+        {
+            get { return this.description; }
+            [param: MarshalAs(UnmanagedType.LPStr)]
+            set { this.description = value; }
+        }
+        public int VendorId
+        {
+            get { return this.vendorId; }
+            set { this.vendorId = value; }
+        }
+        public int DeviceId
+        {
+            get { return this.deviceId; }
+            set { this.deviceId = value; }
+        }
+        public int SubSysId
+        {
+            get { return this.subSysId; }
+            set { this.subSysId = value; }
+        }
+        public int Revision
+        {
+            get { return this.revision; }
+            set { this.revision = value; }
+        }
+        public int DedicatedVideoMemory
+        {
+            get { return this.dedicatedVideoMemory; }
+            set { this.dedicatedVideoMemory = value; }
+        }
+        public int DedicatedSystemMemory
+        {
+            get { return this.dedicatedSystemMemory; }
+            set { this.dedicatedSystemMemory = value; }
+        }
+        public int SharedSystemMemory
+        {
+            get { return this.sharedSystemMemory; }
+            set { this.sharedSystemMemory = value; }
+        }
+        public LuID AdapterLuid
+        {
+            get { return this.adapterLuid; }
+            set { this.adapterLuid = value; }
+        }
+        public AdapterFlag Flags
+        {
+            get { return this.flags; }
+            set { this.flags = value; }
+        }
+    }
+
+	/// <summary>
+	/// Present and refresh counters together with sync timestamps on the CPU and GPU clocks.
+	/// </summary>
+	public struct FrameStatistics
+	{
+		internal int presentCount;
+		internal int presentRefreshCount;
+		internal int syncRefreshCount;
+		/// <summary>
+		/// The timestamps are marshalled inline as structs rather than as pointers.
+		/// </summary>
+		[MarshalAs(UnmanagedType.Struct)]
+		internal LargeInteger syncQPCTime;
+		[MarshalAs(UnmanagedType.Struct)]
+		internal LargeInteger syncGPUTime;
+
+		public int PresentCount
+		{
+            get { return this.presentCount; }
+			set { this.presentCount = value; }
+		}
+
+		public int PresentRefreshCount
+		{
+            get { return this.presentRefreshCount; }
+			set { this.presentRefreshCount = value; }
+		}
+
+		public int SyncRefreshCount
+		{
+            get { return this.syncRefreshCount; }
+			set { this.syncRefreshCount = value; }
+		}
+
+		public LargeInteger SyncQPCTime
+		{
+            get { return this.syncQPCTime; }
+			set { this.syncQPCTime = value; }
+		}
+
+		public LargeInteger SyncGPUTime
+		{
+            get { return this.syncGPUTime; }
+			set { this.syncGPUTime = value; }
+		}
+	}
+
+	/// <summary>
+	/// Gamma ramp with a scale, an offset and a fixed curve of 1025 points.
+	/// </summary>
+	public struct GammaControll
+	{
+		[MarshalAs(UnmanagedType.Struct)]
+		internal ColorRGB scale;
+		[MarshalAs(UnmanagedType.Struct)]
+		internal ColorRGB offset;
+		/// <summary>
+		/// The marshaller needs exactly 1025 entries, so GammaCurve must be set to a 1025-element
+		/// array before the struct is passed.
+		/// </summary>
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1025, ArraySubType = UnmanagedType.Struct)]
+		internal ColorRGB[] gammaCurve;
+
+		public ColorRGB Scale
+		{
+            get { return this.scale; }
+			set { this.scale = value; }
+		}
+
+		public ColorRGB Offset
+		{
+            get { return this.offset; }
+			set { this.offset = value; }
+		}
+
+		public ColorRGB[] GammaCurve
+		{
+            get { return this.gammaCurve; }
+			set { this.gammaCurve = value; }
+		}
+	}
+
+	/// <summary>
+	/// Gamma limits reported by an output; only the first numGammaControlPoints entries of the
+	/// position array hold data.
+	/// </summary>
+	public struct GammaControlCapabilities
+	{
+		/// <summary>
+		/// Unlike the other structs, the fields here are public, so callers can bypass the
+		/// properties.
+		/// </summary>
+		public bool scaleAndOffsetSupported;
+		public float maxConvertedValue;
+		public float minConvertedValue;
+		public int numGammaControlPoints;
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1025, ArraySubType = UnmanagedType.Struct)]
+		public float[] controlPointPositions;
+
+		public bool ScaleAndOffsetSupported
+		{
+            get { return this.scaleAndOffsetSupported; }
+			// Marshals the setter value as a one-byte bool.
+			[param: MarshalAs(UnmanagedType.U1)] set { this.scaleAndOffsetSupported = value; }
+		}
+
+		public float MaxConvertedValue
+		{
+            get { return this.maxConvertedValue; }
+			set { this.maxConvertedValue = value; }
+		}
+
+		public float MinConvertedValue
+		{
+            get { return this.minConvertedValue; }
+			set { this.minConvertedValue = value; }
+		}
+
+		public int NumGammaControlPoints
+		{
+            get { return this.numGammaControlPoints; }
+			set { this.numGammaControlPoints = value; }
+		}
+
+		public float[] ControlPointPositions
+		{
+            get { return this.controlPointPositions; }
+			set { this.controlPointPositions = value; }
+		}
+	}
+
+	/// <summary>
+	/// Pitch is the byte stride between rows, which can be larger than width times pixel size.
+	/// </summary>
+	public struct MappedRect
+	{
+		internal int pitch;
+		/// <summary>
+		/// Declared as a one-byte inline array, so the marshaller copies only the first byte of the
+		/// mapped data.
+		/// </summary>
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1, ArraySubType = UnmanagedType.I1)]
+		internal byte[] bits;
+
+		public int Pitch
+		{
+            get { return this.pitch; }
+			set { this.pitch = value; }
+		}
+
+		public byte[] Bits
+		{
+            get { return this.bits; }
+			set { this.bits = value; }
+		}
+	}
+
+	/// <summary>
+	/// Display mode: size, refresh rate, pixel format, scanline order and scaling.
+	/// </summary>
+	public struct ModeDescription
+	{
+		int width;
+		int height;
+		Rational refreshRate;
+		Format format;
+		ModeScalingOrder scanlineOrdering;
+		ModeScaling scaling;
+
+		public int Width
+		{
+            get { return this.width; }
+			set { this.width = value; }
+		}
+
+		public int Height
+		{
+            get { return this.height; }
+			set { this.height = value; }
+		}
+
+		public Rational RefreshRate
+		{
+            get { return this.refreshRate; }
+			[param: MarshalAs(UnmanagedType.Struct)] set { this.refreshRate = value; }
+		}
+
+		public Format Format
+		{
+            get { return this.format; }
+			set { this.format = value; }
+		}
+
+		public ModeScalingOrder ScanlineOrdering
+		{
+			get { return this.scanlineOrdering; }
+			set { this.scanlineOrdering = value; }
+		}
+
+		public ModeScaling Scaling
+		{
+            get { return this.scaling; }
+			set { this.scaling = value; }
+		}
+
+		/// <summary>
+		/// Scanline order and scaling default to Unspecified.
+		/// </summary>
+		public ModeDescription(int width, int height, Rational refreshRate, Format format)
+		{
+			this.Width = width;
+			this.Height = height;
+			this.RefreshRate = refreshRate;
+			this.Format = format;
+			this.ScanlineOrdering = ModeScalingOrder.Unspecified;
+			this.Scaling = ModeScaling.Unspecified;
+		}
+
+		public ModeDescription(int width, int height, Rational refreshRate, Format format, ModeScalingOrder scanlineOrdering, ModeScaling scaling)
+		{
+			this.Width = width;
+			this.Height = height;
+			this.RefreshRate = refreshRate;
+			this.Format = format;
+			this.ScanlineOrdering = scanlineOrdering;
+			this.Scaling = scaling;
+		}
+	}
+
+	/// <summary>
+	/// One output's device name, its place on the desktop, whether it is attached and its rotation.
+	/// </summary>
+	public struct OutputDescription
+	{
+		string deviceName;
+		Rectangle desktopCoordinates;
+		bool attachedToDesktop;
+		ModeRotation rotation;
+
+		public string DeviceName
+		{
+            get { return this.deviceName; }
+			[param: MarshalAs(UnmanagedType.LPStr)] set { this.deviceName = value; }
+		}
+
+		public Rectangle DesktopCoordinates
+		{
+            get { return this.desktopCoordinates; }
+			[param: MarshalAs(UnmanagedType.Struct)] set { this.desktopCoordinates = value; }
+		}
+
+		public bool AttachedToDesktop
+		{
+            get { return this.attachedToDesktop; }
+			[param: MarshalAs(UnmanagedType.U1)] set { this.attachedToDesktop = value; }
+		}
+
+		public ModeRotation Rotation
+		{
+            get { return this.rotation; }
+			set { this.rotation = value; }
+		}
+    }
+
+	/// <summary>
+	/// Multisample settings; a count of 1 with quality 0 means no multisampling.
+	/// </summary>
+	public struct SampleDescription
+	{
+		int count;
+		int quality;
+
+		public int Count
+		{
+            get { return this.count; }
+			set { this.count = value; }
+		}
+
+		public int Quality
+		{
+            get { return this.quality; }
+			set { this.quality = value; }
+		}
+
+		public SampleDescription(int count, int quality)
+		{
+			this.Count = count;
+			this.Quality = quality;
+		}
+	}
+
+	/// <summary>
+	/// Wraps a shared resource handle; the struct neither opens nor closes it.
+	/// </summary>
+	public struct SharedResource
+	{
+		IntPtr handle;
+
+		public IntPtr Handle
+		{
+            get { return this.handle; }
+			set { this.handle = value; }
+		}
+
+		/// <summary>
+		/// The int is widened to a pointer-sized handle.
+		/// </summary>
+		public SharedResource(int handle)
+		{
+			this.Handle = new IntPtr(handle);
+		}
+
+		public SharedResource(IntPtr handle)
+		{
+			this.Handle = handle;
+		}
+    }
+
+	/// <summary>
+	/// Surface size, pixel format and multisample settings.
+	/// </summary>
+	public struct SurfaceDescription
+	{
+		int width;
+		int height;
+		Format format;
+		SampleDescription sampleDescription;
+
+		public int Width
+		{
+            get { return this.width; }
+			set { this.width = value; }
+		}
+
+		public int Height
+		{
+            get { return this.height; }
+			set { this.height = value; }
+		}
+
+		public Format Format
+		{
+            get { return this.format; }
+			set { this.format = value; }
+		}
+
+		public SampleDescription SampleDescription
+		{
+            get { return this.sampleDescription; }
+			set { this.sampleDescription = value; }
+		}
+
+		public SurfaceDescription(int width, int height, Format format, SampleDescription sampleDescription)
+		{
+			this.Width = width;
+			this.Height = height;
+			this.Format = format;
+			this.SampleDescription = sampleDescription;
+		}
+	}
+}

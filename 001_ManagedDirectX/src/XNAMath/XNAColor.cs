@@ -1,0 +1,12 @@
+namespace ManagedDirectX.XNAMath
+{
+	/// <summary>
+	/// The only constructor is private, so no code outside this class can create an instance.
+	/// </summary>
+	public class XNAColor
+	{
+		private XNAColor()
+		{
+		}
+	}
+}

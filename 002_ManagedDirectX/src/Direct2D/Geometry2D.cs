@@ -1,0 +1,126 @@
+using System;
+
+namespace ManagedDirectX.Direct2D
+{
+	/// <summary>
+	/// Base geometry. The short overloads pass a null stroke style and forward to the full
+	/// overloads.
+	/// </summary>
+	public class Geometry2D : Resource2D
+	{
+		/// <summary>
+		/// Bounds with no stroke style and the default flattening tolerance.
+		/// </summary>
+		public RectFloat GetWidenedBounds(float strokeWidth, Matrix3x2Float worldTransform)
+		{
+			RectFloat returnValue;
+			returnValue = GetWidenedBounds(strokeWidth, null, worldTransform);
+			return returnValue;
+		}
+		/// <summary>
+		/// As above, but the caller sets the flattening tolerance.
+		/// </summary>
+		public RectFloat GetWidenedBounds(float strokeWidth, Matrix3x2Float worldTransform, float flatteningTolerance)
+		{
+			RectFloat returnValue;
+			returnValue = GetWidenedBounds(strokeWidth, null, worldTransform, flatteningTolerance);
+			return returnValue;
+		}
+		/// <summary>
+		/// Hit test with a transform and no stroke style.
+		/// </summary>
+		public bool StrokeContainsPoint(Point2Float point, float strokeWidth, Matrix3x2Float worldTransform)
+		{
+			bool returnValue;
+			returnValue = StrokeContainsPoint(point, strokeWidth, null, worldTransform);
+			return returnValue;
+		}
+		public bool StrokeContainsPoint(Point2Float point, float strokeWidth, Matrix3x2Float worldTransform, float flatteningTolerance)
+		{
+			bool returnValue;
+			returnValue = StrokeContainsPoint(point, strokeWidth, null, worldTransform, flatteningTolerance);
+			return returnValue;
+		}
+		/// <summary>
+		/// Hit test with no transform and no stroke style.
+		/// </summary>
+		public bool StrokeContainsPoint(Point2Float point, float strokeWidth)
+		{
+			bool returnValue;
+			returnValue = StrokeContainsPoint(point, strokeWidth, null);
+			return returnValue;
+		}
+		public bool StrokeContainsPoint(Point2Float point, float strokeWidth, float flatteningTolerance)
+		{
+			bool returnValue;
+			returnValue = StrokeContainsPoint(point, strokeWidth, null, flatteningTolerance);
+			return returnValue;
+		}
+		/// <summary>
+		/// Throws DirectXException on any nonzero HRESULT, including success codes above zero.
+		/// </summary>
+		unsafe public void Simplify(GeometrySimplificationOption simplificationOption, SimplifiedGeometrySink2D geometrySink)
+		{
+			// The 0 argument passes no world transform, so output stays in geometry space.
+			int hr = Module1.jy((ID2D1Geometry*)IBaseDXPointer, (D2D1_GEOMETRY_SIMPLIFICATION_OPTION)simplificationOption, 0, geometrySink.ph());
+			if(hr != 0)
+				throw new DirectXException(hr);
+		}
+		/// <summary>
+		/// Output goes to the sink; throws on any nonzero HRESULT.
+		/// </summary>
+		unsafe public void Tessellate(TessellationSink2D tessellationSink)
+		{
+			// The 0 argument passes no transform.
+			int hr = Module1.jx((ID2D1Geometry*)IBaseDXPointer, 0, tessellationSink.pj());
+			if(hr != 0)
+				throw new DirectXException(hr);
+		}
+		/// <summary>
+		/// The widen overloads below pass a null stroke style and forward.
+		/// </summary>
+		public void Widen(float strokeWidth, SimplifiedGeometrySink2D geometrySink)
+		{
+			Widen(strokeWidth, null, geometrySink);
+		}
+		public void Widen(float strokeWidth, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
+		{
+			Widen(strokeWidth, null, flatteningTolerance, geometrySink);
+		}
+		public void Widen(float strokeWidth, Matrix3x2Float worldTransform, SimplifiedGeometrySink2D geometrySink)
+		{
+			Widen(strokeWidth, null, worldTransform, geometrySink);
+		}
+		public void Widen(float strokeWidth, Matrix3x2Float worldTransform, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
+		{
+			Widen(strokeWidth, null, worldTransform, flatteningTolerance, geometrySink);
+		}
+		/// <summary>
+		/// The native call has no managed null check, so a null stroke style is passed as a null
+		/// pointer.
+		/// </summary>
+		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, SimplifiedGeometrySink2D geometrySink)
+		{
+			Int32 hr = 0;
+			// strokeStyle.pi() would throw on null, so that case is split out here.
+			if(strokeStyle == null)
+			{
+				// The second null is the absent world transform.
+				hr = Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, null, null, geometrySink.ph());
+			}
+			else
+			{
+				hr = Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, strokeStyle.pi(), null, geometrySink.ph());
+			}
+			// Any nonzero result, success codes included, becomes an exception.
+			if(hr != 0)
+				throw new DirectXException(hr);
+		}
+		/// <summary>
+		/// Internal constructor; subclasses pass their own geometry pointer types.
+		/// </summary>
+		unsafe internal Geometry2D(ID2D1Geometry* pointer) : base((ID2D1Resource*)pointer)
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace ManagedDirectX.Direct2D
+{
+	/// <summary>
+	/// Receives triangles produced by Geometry2D.Tessellate.
+	/// </summary>
+	public class TessellationSink2D : IBase2D
+	{
+		/// <summary>
+		/// Internal constructor; Tessellate reads the pointer back through pj().
+		/// </summary>
+		unsafe internal TessellationSink2D(ID2D1TessellationSink* pointer) : base((IUnknown*)pointer)
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace ManagedDirectX.Direct3D11.Resource11
+{
+	/// <summary>
+	/// Specifies the subresources from an array of 1D textures to use in an unordered-access view.
+	/// </summary>
+	public struct Texture1DArrayUnorderedAccessView
+	{
+        /// <summary>
+        /// The mipmap slice index.
+        /// </summary>
+        public int MipSlice { get; set; }
+
+        /// <summary>
+        /// Index of the first texture to use in an array of textures.
+        /// </summary>
+        public int FirstArraySlice { get; set; }
+
+        /// <summary>
+        /// Number of textures to use.
+        /// </summary>
+        public int ArraySize { get; set; }
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace ManagedDirectX.Direct3D11.Resource11
+{
+	/// <summary>
+	/// Specifies the subresources from an array of multisampled 2D textures to use in a shader-resource view.
+	/// </summary>
+	public struct Texture2DMSArrayShaderResourceView
+	{
+        /// <summary>
+        /// Index of the first 2D texture to use.
+        /// </summary>
+        public int FirstArraySlice { get; set; }
+
+        /// <summary>
+        /// Number of textures in the array.
+        /// </summary>
+        public int ArraySize { get; set; }
+	}
+}

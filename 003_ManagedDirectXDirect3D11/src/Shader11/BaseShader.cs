@@ -1,0 +1,77 @@
+using System.Xml.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+using System.Runtime.InteropServices;
+using ManagedDirectX.DXGI;
+using ManagedDirectX.Direct3D11;
+using ManagedDirectX.Direct3D;
+
+namespace ManagedDirectX.Direct3D11.Shader11
+{
+	// ----------------------
+	// Title: BaseShader
+	// ----------------------
+	public partial class BaseShader : DeviceChild
+	{
+		internal unsafe BaseShader(ID3D11DeviceChild* pointer) : base(pointer) {
+		}
+
+		/// <summary>
+		/// Shortcut with no macros and no include handler; both are passed as explicit nulls to the
+		/// full overload.
+		/// </summary>
+		public static byte[] CompileShader(string code, string functionName, string profile, HLSLFlags flags)
+		{
+			byte[] r = null;
+			byte[] c = CompileShader(code, (ShaderMacro[])null, (IncludeBase)null, functionName, profile, flags);
+			r = c;
+			return r;
+		}
+
+		public static byte[] CompileShader(string code, ShaderMacro[] defines, string functionName, string profile, HLSLFlags flags)
+		{
+			byte[] r = null;
+			byte[] c = CompileShader(code, defines, (IncludeBase)null, functionName, profile, flags);
+			r = c;
+			return r;
+		}
+
+		public static byte[] CompileShaderFromFile(string filename, string functionName, string profile, HLSLFlags flags)
+		{
+			byte[] r = null;
+			byte[] c = CompileShaderFromFile(filename, (ShaderMacro[])null, (IncludeBase)null, functionName, profile, flags);
+			r = c;
+			return r;
+		}
+
+		public static byte[] CompileShaderFromFile(string filename, ShaderMacro[] defines, string functionName, string profile, HLSLFlags flags)
+		{
+			byte[] r = null;
+			byte[] c = CompileShaderFromFile(filename, defines, (IncludeBase)null, functionName, profile, flags);
+			r = c;
+			return r;
+		}
+
+		public static byte[] CompileShaderFromFile(string filename, ShaderMacro[] defines, IncludeBase include, string functionName, string profile, HLSLFlags flags)
+		{
+			byte[] r = null;
+			string s = null;
+			// The whole file is read as text before compiling, so a missing file throws from
+			// File.ReadAllText before any native call.
+			string c = File.ReadAllText(filename);
+			s = c;
+			byte[] f = CompileShader(s, defines, include, functionName, profile, flags);
+			r = f;
+			return r;
+		}
+
+		public static string DisassembleShader(byte[] shader, [MarshalAsAttribute(UnmanagedType.U1)]bool enableColorCode)
+		{
+			string r = null;
+			// An empty comment string is passed to the full overload.
+			string c = DisassembleShader(shader, enableColorCode, "");
+			r = c;
+			return r;
+		}
+	}
+}

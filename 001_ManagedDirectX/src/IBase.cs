@@ -77,8 +77,7 @@ namespace ManagedDirectX
 		/// </summary>
 		public unsafe bool IsValid
 		{
-			// Only checks for null; a pointer that has already been released still counts as
-			// valid.
+			// Release sets the pointer to null, so a released object is no longer valid.
 			get { return (IBaseDXPointer != null); }
 		}
 		

@@ -531,4 +531,94 @@ namespace ManagedDirectX.DXGI
 			this.SampleDescription = sampleDescription;
 		}
 	}
+
+	/// <summary>
+	/// Swap chain settings: the back buffers' mode, multisampling, usage and count, the window that
+	/// Present shows them in, windowed or full screen, the swap effect and the flags.
+	/// </summary>
+	public struct SwapChainDescription
+	{
+		ModeDescription bufferDescription;
+		SampleDescription sampleDescription;
+		Usage bufferUsage;
+		int bufferCount;
+		IntPtr outputWindow;
+		bool windowed;
+		SwapEffect swapEffect;
+		SwapChainFlag flags;
+
+		public ModeDescription BufferDescription
+		{
+			get { return this.bufferDescription; }
+			set { this.bufferDescription = value; }
+		}
+
+		public SampleDescription SampleDescription
+		{
+			get { return this.sampleDescription; }
+			set { this.sampleDescription = value; }
+		}
+
+		public Usage BufferUsage
+		{
+			get { return this.bufferUsage; }
+			set { this.bufferUsage = value; }
+		}
+
+		public int BufferCount
+		{
+			get { return this.bufferCount; }
+			set { this.bufferCount = value; }
+		}
+
+		public IntPtr OutputWindow
+		{
+			get { return this.outputWindow; }
+			set { this.outputWindow = value; }
+		}
+
+		public bool Windowed
+		{
+			get { return this.windowed; }
+			set { this.windowed = value; }
+		}
+
+		public SwapEffect SwapEffect
+		{
+			get { return this.swapEffect; }
+			set { this.swapEffect = value; }
+		}
+
+		public SwapChainFlag Flags
+		{
+			get { return this.flags; }
+			set { this.flags = value; }
+		}
+
+		/// <summary>
+		/// The native description with the same values.
+		/// </summary>
+		internal DXGI_SWAP_CHAIN_DESC ToNative()
+		{
+			DXGI_SWAP_CHAIN_DESC returnValue = new DXGI_SWAP_CHAIN_DESC();
+
+			returnValue.BufferDesc.Width = (uint)this.BufferDescription.Width;
+			returnValue.BufferDesc.Height = (uint)this.BufferDescription.Height;
+			returnValue.BufferDesc.RefreshRate.Numerator = (uint)this.BufferDescription.RefreshRate.Numerator;
+			returnValue.BufferDesc.RefreshRate.Denominator = (uint)this.BufferDescription.RefreshRate.Denominator;
+			returnValue.BufferDesc.Format = (DXGI_FORMAT)this.BufferDescription.Format;
+			returnValue.BufferDesc.ScanlineOrdering = (int)this.BufferDescription.ScanlineOrdering;
+			returnValue.BufferDesc.Scaling = (int)this.BufferDescription.Scaling;
+			returnValue.SampleDesc.Count = (uint)this.SampleDescription.Count;
+			returnValue.SampleDesc.Quality = (uint)this.SampleDescription.Quality;
+			returnValue.BufferUsage = (uint)this.BufferUsage;
+			returnValue.BufferCount = (uint)this.BufferCount;
+			returnValue.OutputWindow = this.OutputWindow;
+			returnValue.Windowed = this.Windowed ? 1 : 0;
+			returnValue.SwapEffect = (int)this.SwapEffect;
+			returnValue.Flags = (uint)this.Flags;
+
+			return returnValue;
+		}
+	}
 }

@@ -3,6 +3,7 @@ namespace msclr.interop
 	using System;
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
+	using ManagedDirectX.Common;
 
 	internal class context_node_base
 	{

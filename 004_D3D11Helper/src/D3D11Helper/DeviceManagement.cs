@@ -115,7 +115,7 @@ namespace D3D11Helper
             // LessEqual also passes fragments at exactly the stored depth. Geometry drawn twice at
             // the same depth still shows, and a depth of 1.0 passes against a buffer cleared to
             // 1.0.
-            depthStencil.DepthFunction = ComparisonFunction.LessEqual;
+            depthStencil.DepthFunction = ComparisonFunction.Less_Equal;
 
             RasterizerDescription raster = new RasterizerDescription();
             raster.CullMode = CullMode.Back;
@@ -202,7 +202,7 @@ namespace D3D11Helper
             // One back buffer in R8G8B8A8_UNorm, matching what CreateTargetView later wraps.
             // AllowModeSwitch lets the swap chain change display mode when switching to full
             // screen.
-            SwapChainPointer.ResizeBuffers(1, width, height, Format.R8G8B8A8_UNorm, SwapChainFlag.AllowModeSwitch);
+            SwapChainPointer.ResizeBuffers(1, width, height, Format.R8G8B8A8_UNORM, SwapChainFlag.AllowModeSwitch);
             CreateTargetView(width, height);
             SetTargets(width, height);
             // ClearState also dropped the blend, depth, sampler and rasterizer bindings, so they
@@ -240,11 +240,11 @@ namespace D3D11Helper
             desc.ArraySize = 1;
             // D32_Float has no stencil bits, so a stencil clear from ClearDepth has nothing to act
             // on.
-            desc.Format = Format.D32_Float;
+            desc.Format = Format.D32_FLOAT;
             // One sample, quality 0. The depth buffer's sample count must match the render
             // target's for both to be bound together.
             desc.SampleDescription = new SampleDescription(1, 0);
-            desc.Usage = Usage.Default;
+            desc.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
             desc.BindFlags = BindingFlag.DepthStencil;
             desc.CPUAccessFlags = 0;
             desc.MiscFlags = 0;

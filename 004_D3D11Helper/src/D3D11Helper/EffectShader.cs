@@ -104,7 +104,7 @@ namespace D3D11Helper
             }
 
             // Compile errors surface here, before any device object is created.
-            byteCode = BaseShader.CompileShader(code, entryPoint, version);
+            byteCode = BaseShader.CompileShader(code, entryPoint, version, HLSLFlags.None);
             switch (type)
             {
                 case ShaderType.VertexShader:

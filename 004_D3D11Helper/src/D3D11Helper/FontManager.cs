@@ -163,7 +163,7 @@ namespace D3D11Helper
             // carries no actual coordinates.
             InputElementDescription[] inputElements =
             {
-                new InputElementDescription("POSITION",0,ManagedDirectX.DXGI.Format.R32_Float,0)
+                new InputElementDescription("POSITION",0,ManagedDirectX.DXGI.Format.R32_FLOAT,0)
             };
 
             // The layout is checked against the vertex shader's compiled bytecode, so the effect
@@ -193,7 +193,7 @@ namespace D3D11Helper
                 Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default,
                 ByteWidth = 4800,
                 BindFlags = BindingFlag.VertexBuffer,
-                CPUAccessFlags = CPUAccessFlag.NoAccessRequired,
+                CPUAccessFlags = CPUAccessFlag.None,
                 MiscFlags = ResourceMiscFlag.None
             };
 

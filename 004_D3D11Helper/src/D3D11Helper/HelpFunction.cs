@@ -1,5 +1,5 @@
 using System;
-using ManagedDirectX.MathUtility;
+using static ManagedDirectX.MathUtility;
 using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D11.Resource11;
@@ -34,7 +34,7 @@ namespace D3D11Helper
             bufferDesc.ByteWidth = size;
             bufferDesc.MiscFlags = ResourceMiscFlag.None;
             bufferDesc.BindFlags = BindingFlag.None;
-            bufferDesc.Usage = Usage.Staging;
+            bufferDesc.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Staging;
             bufferDesc.CPUAccessFlags = CPUAccessFlag.Write | CPUAccessFlag.Read;
             return manager.DevicePointer.CreateBuffer(bufferDesc);
 
@@ -57,7 +57,7 @@ namespace D3D11Helper
         {
             BufferDescription bufferDesc = new BufferDescription();
             bufferDesc.BindFlags = BindingFlag.UnorderedAccess | BindingFlag.ShaderResource;
-            bufferDesc.Usage = Usage.Default;
+            bufferDesc.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
             bufferDesc.CPUAccessFlags = CPUAccessFlag.None;
             // A structured buffer needs a stride. That is also why the view format below must be
             // Unknown.
@@ -74,7 +74,7 @@ namespace D3D11Helper
                 Flags = BufferUnorderedAccessViewFlag.None,
                 NumElements = count
             };
-            view.Format = ManagedDirectX.DXGI.Format.Unknown;
+            view.Format = ManagedDirectX.DXGI.Format.UNKNOWN;
             view.ViewDimension = UAVDimension.Buffer;          
               return manager.DevicePointer.CreateUnorderedAccessView(buffer, view);
         }

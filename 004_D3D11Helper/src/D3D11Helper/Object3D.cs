@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ManagedDirectX.Direct3D11.Resource11;
-using ManagedDirectX.MathUtility;
+using static ManagedDirectX.MathUtility;
 using ManagedDirectX.Direct3D11;
 using ManagedDirectX.DXGI;
 using System.Runtime.InteropServices;
@@ -88,7 +88,7 @@ namespace D3D11Helper
         {
             manager.DeviceContextPointer.IASetInputLayout(Layout);
             manager.DeviceContextPointer.IASetVertexBuffers(VertexBuffer, VertexStride);
-            manager.DeviceContextPointer.IASetIndexBuffer(IndexBuffer, Format.R16_UInt);
+            manager.DeviceContextPointer.IASetIndexBuffer(IndexBuffer, Format.R16_UINT);
             manager.DeviceContextPointer.IASetPrimitiveTopology(PrimitiveTopology.TriangleList);
         }
         /// <summary>
@@ -147,9 +147,9 @@ namespace D3D11Helper
             // Byte offsets follow from 3 floats of position (12 bytes) and 3 of normal (24), so
             // the vertex type must be 32 bytes with this order.
             InputElementDescription[] desc = {
-            new InputElementDescription("POSITION",0,Format.R32G32B32_Float,0,0,InputClassification.PerVertexData,0),
-            new InputElementDescription("NORMAL",0,Format.R32G32B32_Float,0,12,InputClassification.PerVertexData,0),
-            new InputElementDescription("TEXCOORD",0,Format.R32G32_Float,0,24,InputClassification.PerVertexData,0)
+            new InputElementDescription("POSITION",0,Format.R32G32B32_FLOAT,0,0,InputClassification.VertexData,0),
+            new InputElementDescription("NORMAL",0,Format.R32G32B32_FLOAT,0,12,InputClassification.VertexData,0),
+            new InputElementDescription("TEXCOORD",0,Format.R32G32_FLOAT,0,24,InputClassification.VertexData,0)
           };
 
             var vertex = models.VertexData.ToArray();

@@ -7,7 +7,6 @@ using ManagedDirectX.Direct3D11;
 using ManagedDirectX.DXGI;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ManagedDirectX.Direct3D11.State11;
 using Buffer = ManagedDirectX.Direct3D11.Resource11.Buffer;
 namespace Tutorial
 {

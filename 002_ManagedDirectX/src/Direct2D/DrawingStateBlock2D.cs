@@ -16,6 +16,13 @@ namespace ManagedDirectX.Direct2D
 			SetTextRenderingParams(null);
 		}
 		/// <summary>
+		/// Sets the text rendering parameters that the block keeps; null keeps none.
+		/// </summary>
+		unsafe public void SetTextRenderingParams(DirectWrite.RenderingParams textRenderingParams)
+		{
+			((ID2D1DrawingStateBlock*)IBaseDXPointer)->SetTextRenderingParams((IDWriteRenderingParams*)PointerOf(textRenderingParams));
+		}
+		/// <summary>
 		/// Internal constructor from a raw pointer.
 		/// </summary>
 		unsafe internal DrawingStateBlock2D(ID2D1DrawingStateBlock* pointer) : base((ID2D1Resource*)pointer)

@@ -117,6 +117,72 @@ namespace ManagedDirectX.Direct2D
 				throw new DirectXException(hr);
 		}
 		/// <summary>
+		/// Bounds of the area that a stroke of the given width and style covers, with the world
+		/// transform applied.
+		/// </summary>
+		unsafe public RectFloat GetWidenedBounds(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			return WidenedBounds(strokeWidth, strokeStyle, &transform, d2d1.D2D1_DEFAULT_FLATTENING_TOLERANCE);
+		}
+		unsafe public RectFloat GetWidenedBounds(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, float flatteningTolerance)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			return WidenedBounds(strokeWidth, strokeStyle, &transform, flatteningTolerance);
+		}
+		unsafe RectFloat WidenedBounds(float strokeWidth, StrokeStyle2D strokeStyle, D2D1_MATRIX_3X2_F* worldTransform, float flatteningTolerance)
+		{
+			RectFloat returnValue;
+			D2D1_RECT_F bounds;
+			ThrowOnFailure(GetInternalGeometry()->GetWidenedBounds(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), worldTransform, flatteningTolerance, &bounds));
+			returnValue = RectFloat.FromNative(bounds);
+			return returnValue;
+		}
+		/// <summary>
+		/// True when a stroke of the given width and style along the outline covers the point.
+		/// </summary>
+		unsafe public bool StrokeContainsPoint(Point2Float point, float strokeWidth, StrokeStyle2D strokeStyle)
+		{
+			return ContainsPoint(point, strokeWidth, strokeStyle, null, d2d1.D2D1_DEFAULT_FLATTENING_TOLERANCE);
+		}
+		unsafe public bool StrokeContainsPoint(Point2Float point, float strokeWidth, StrokeStyle2D strokeStyle, float flatteningTolerance)
+		{
+			return ContainsPoint(point, strokeWidth, strokeStyle, null, flatteningTolerance);
+		}
+		unsafe public bool StrokeContainsPoint(Point2Float point, float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			return ContainsPoint(point, strokeWidth, strokeStyle, &transform, d2d1.D2D1_DEFAULT_FLATTENING_TOLERANCE);
+		}
+		unsafe public bool StrokeContainsPoint(Point2Float point, float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, float flatteningTolerance)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			return ContainsPoint(point, strokeWidth, strokeStyle, &transform, flatteningTolerance);
+		}
+		unsafe bool ContainsPoint(Point2Float point, float strokeWidth, StrokeStyle2D strokeStyle, D2D1_MATRIX_3X2_F* worldTransform, float flatteningTolerance)
+		{
+			int contains;
+			ThrowOnFailure(GetInternalGeometry()->StrokeContainsPoint(point.ToNative(), strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), worldTransform, flatteningTolerance, &contains));
+			return contains != 0;
+		}
+		/// <summary>
+		/// Writes the area that a stroke of the given width and style covers into the sink.
+		/// </summary>
+		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
+		{
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), null, flatteningTolerance, geometrySink.ph()));
+		}
+		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, SimplifiedGeometrySink2D geometrySink)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			ThrowOnFailure(Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, geometrySink.ph()));
+		}
+		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
+		{
+			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, flatteningTolerance, geometrySink.ph()));
+		}
+		/// <summary>
 		/// Internal constructor; subclasses pass their own geometry pointer types.
 		/// </summary>
 		unsafe internal Geometry2D(ID2D1Geometry* pointer) : base((ID2D1Resource*)pointer)

@@ -7,6 +7,10 @@ namespace ManagedDirectX.Direct2D
 	/// </summary>
 	public class SimplifiedGeometrySink2D : IBase2D
 	{
+		unsafe internal ID2D1SimplifiedGeometrySink* ph()
+		{
+			return (ID2D1SimplifiedGeometrySink*)IBaseDXPointer;
+		}
 		/// <summary>
 		/// The base stores the pointer as IUnknown; Geometry2D reads it back through ph().
 		/// </summary>

@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using ManagedDirectX.Direct3D;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Common;
+using static d3dx11;
 using ManagedDirectX.Direct3D11.Shader11;
 
 namespace ManagedDirectX.Direct3D11

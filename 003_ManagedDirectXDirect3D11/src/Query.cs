@@ -52,6 +52,43 @@ namespace ManagedDirectX.Direct3D11
 		internal unsafe RasterizerState(ID3D11RasterizerState* pointer)
 			: base((ID3D11DeviceChild*)pointer)
 		{ }
+
+		/// <summary>
+		/// The description the state was made from.
+		/// </summary>
+		public unsafe RasterizerDescription GetDescription()
+		{
+			D3D11_RASTERIZER_DESC desc;
+			GetRasterizerState2Pointer()->GetDesc(&desc);
+			RasterizerDescription returnValue = new RasterizerDescription();
+			returnValue.FillMode = (FillMode)desc.FillMode;
+			returnValue.CullMode = (CullMode)desc.CullMode;
+			returnValue.FrontCounterClockwise = desc.FrontCounterClockwise != 0;
+			returnValue.DepthBias = desc.DepthBias;
+			returnValue.DepthBiasClamp = desc.DepthBiasClamp;
+			returnValue.SlopeScaledDepthBias = desc.SlopeScaledDepthBias;
+			returnValue.DepthClipEnable = desc.DepthClipEnable != 0;
+			returnValue.ScissorEnable = desc.ScissorEnable != 0;
+			returnValue.MultisampleEnable = desc.MultisampleEnable != 0;
+			returnValue.AntialiasedLineEnable = desc.AntialiasedLineEnable != 0;
+			return returnValue;
+		}
+
+		internal static D3D11_RASTERIZER_DESC ToNative(RasterizerDescription description)
+		{
+			D3D11_RASTERIZER_DESC returnValue = new D3D11_RASTERIZER_DESC();
+			returnValue.FillMode = (int)description.FillMode;
+			returnValue.CullMode = (int)description.CullMode;
+			returnValue.FrontCounterClockwise = description.FrontCounterClockwise ? 1 : 0;
+			returnValue.DepthBias = description.DepthBias;
+			returnValue.DepthBiasClamp = description.DepthBiasClamp;
+			returnValue.SlopeScaledDepthBias = description.SlopeScaledDepthBias;
+			returnValue.DepthClipEnable = description.DepthClipEnable ? 1 : 0;
+			returnValue.ScissorEnable = description.ScissorEnable ? 1 : 0;
+			returnValue.MultisampleEnable = description.MultisampleEnable ? 1 : 0;
+			returnValue.AntialiasedLineEnable = description.AntialiasedLineEnable ? 1 : 0;
+			return returnValue;
+		}
 	}
 
 	/// <summary>

@@ -834,6 +834,9 @@ namespace ManagedDirectX.Direct3D11.Resource11
     /// <summary>Option flags for binding resources to pipeline stages.</summary>
     public enum BindingFlag
     {
+        /// <summary>Not bound to any pipeline stage.</summary>
+        None = 0,
+
         /// <summary>Bind a buffer as a vertex buffer to the input-assembler stage.</summary>
         VertexBuffer = 1,
         /// <summary>Bind a buffer as an index buffer to the input-assembler stage.</summary>
@@ -866,6 +869,9 @@ namespace ManagedDirectX.Direct3D11.Resource11
     /// <summary>Identifies unordered-access view options for a buffer resource.</summary>
     public enum BufferUnorderedAccessViewFlag
     {
+        /// <summary>No option.</summary>
+        None = 0,
+
         /// <summary>Allow data to be accessed as raw.</summary>
         Raw = 0x00000001,
         /// <summary>Allow data to be appended or consumed at the end of the buffer.</summary>
@@ -877,6 +883,11 @@ namespace ManagedDirectX.Direct3D11.Resource11
     /// <summary>Flags for indicating how an application intends on accessing the resource over its lifetime. By default, a resource can be read by the GPU and written only by the GPU; however, the CPU can have access, if in the resource in mapped memory.</summary>
     public enum CPUAccessFlag
     {
+        /// <summary>No CPU access.</summary>
+        None = 0,
+        /// <summary>The same as None.</summary>
+        NoAccessRequired = None,
+
         /// <summary>Enables a resource to be mapped for write access.</summary>
         Write = 0x00010000,
         /// <summary>Enables a resource to be mapped for read access.</summary>
@@ -976,6 +987,9 @@ namespace ManagedDirectX.Direct3D11.Resource11
     /// <summary>Identifies optional flags that control resources.</summary>
     public enum ResourceMiscFlag
     {
+        /// <summary>No option.</summary>
+        None = 0,
+
         /// <summary>Allow data to be shared.</summary>
         Shared = 0x00000002,
 

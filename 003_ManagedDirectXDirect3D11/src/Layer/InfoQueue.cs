@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using D3D11_MESSAGE_CATEGORY = ManagedDirectX.Direct3D11.Layer.MessageCategory;
+using D3D11_MESSAGE_SEVERITY = ManagedDirectX.Direct3D11.Layer.MessageSeverity;
+using D3D11_MESSAGE_ID = ManagedDirectX.Direct3D11.Layer.MessageID;
 
 namespace ManagedDirectX.Direct3D11.Layer
 {

@@ -3,6 +3,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3DX11;
+using static d3d11;
+using static d3dx11;
 
 namespace ManagedDirectX.Direct3D11.Resource11
 {

@@ -17,5 +17,24 @@ namespace ManagedDirectX.Direct3D11.Resource11
 		/// </summary>
 		internal unsafe ShaderResourceView(ID3D11ShaderResourceView* pointer) : base((ID3D11View*)pointer) {
 		}
+
+		/// <summary>
+		/// Loads an image file into a texture and makes a view of it; a missing file throws
+		/// DirectXException with D3D11_ERROR_FILE_NOT_FOUND.
+		/// </summary>
+		public static unsafe ShaderResourceView CreateShaderResourceViewFromFile(Device device, string fileName)
+		{
+			ID3D11ShaderResourceView* view = null;
+			int r;
+			fixed (char* file = fileName)
+			{
+				r = d3dx11.D3DX11CreateShaderResourceViewFromFileW(device.GetDevicePointer(), file, null, null, &view, null);
+			}
+			if (r != 0)
+			{
+				throw new DirectXException(r);
+			}
+			return new ShaderResourceView(view);
+		}
 	}
 }

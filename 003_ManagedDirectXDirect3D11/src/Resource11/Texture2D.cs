@@ -1,4 +1,5 @@
 using ManagedDirectX.Direct3DX11;
+using static d3dx11;
 
 namespace ManagedDirectX.Direct3D11.Resource11
 {

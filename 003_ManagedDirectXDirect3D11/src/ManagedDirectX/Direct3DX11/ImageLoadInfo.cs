@@ -4,6 +4,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
+using Resource11 = ManagedDirectX.Direct3D11.Resource11;
 
 namespace ManagedDirectX.Direct3DX11
 {

@@ -7,6 +7,23 @@ namespace msclr.interop
 	{
 		private unsafe sbyte* _ptr;
 
+		/// <summary>
+		/// Allocates an ANSI copy with the C runtime and writes its address into the caller's slot;
+		/// this node owns that memory until disposed.
+		/// </summary>
+		public unsafe context_node_char(sbyte** _to_object, string _from_object)
+		{
+			IntPtr ansi = Marshal.StringToHGlobalAnsi(_from_object);
+			int size = 0;
+			while (((sbyte*)ansi)[size] != 0)
+				size++;
+			size++;
+			_ptr = (sbyte*)global::Module1.malloc((uint)size);
+			global::Module1.strcpy_s(_ptr, (uint)size, (sbyte*)ansi);
+			Marshal.FreeHGlobal(ansi);
+			*_to_object = _ptr;
+		}
+
 		private void DisposeManaged()
 		{
 			DisposeNative();

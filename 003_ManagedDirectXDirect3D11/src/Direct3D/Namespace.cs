@@ -1,0 +1,3 @@
+namespace ManagedDirectX.Direct3D
+{
+}

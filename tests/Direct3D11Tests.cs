@@ -148,5 +148,69 @@ namespace Tests
 			Assert.False(context.IsValid);
 			Assert.False(device.IsValid);
 		}
+
+		[Fact]
+		public unsafe void SwapChainBackBufferIsClearedThroughItsView()
+		{
+			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+			{
+				ManagedDirectX.DXGI.SwapChainDescription description = new ManagedDirectX.DXGI.SwapChainDescription();
+				ManagedDirectX.DXGI.ModeDescription mode = new ManagedDirectX.DXGI.ModeDescription();
+				mode.Width = 8;
+				mode.Height = 4;
+				mode.Format = ManagedDirectX.DXGI.Format.R8G8B8A8_UNORM;
+				description.BufferDescription = mode;
+				description.SampleDescription = new ManagedDirectX.DXGI.SampleDescription(1, 0);
+				description.BufferCount = 1;
+				description.OutputWindow = form.Handle;
+				description.Windowed = true;
+				ManagedDirectX.DXGI.GISwapChain swapChain;
+				DeviceContext context;
+				using (Device device = Device.CreateDeviceAndSwapChain(DriverType.Hardware, description, out swapChain, out context))
+				using (context)
+				using (swapChain)
+				using (Texture2D backBuffer = Texture2D.GetBuffer(swapChain))
+				using (RenderTargetView view = device.CreateRenderTargetView(backBuffer))
+				{
+					Assert.Equal(8, backBuffer.Description.Width);
+					context.ClearRenderTargetView(view, 1, 0.5f, 0, 1);
+					TextureObject native = ComObject.From<TextureObject>(backBuffer.GetInternalPointer().ToPointer());
+					byte* texel = (byte*)native.Memory + 4 * (3 * 8 + 7);
+					Assert.Equal(new byte[] { 255, 128, 0, 255 }, new[] { texel[0], texel[1], texel[2], texel[3] });
+					swapChain.Present();
+				}
+			}
+		}
+
+		[Fact]
+		public unsafe void FilterTextureAndNormalMapWorkOnTheTexture()
+		{
+			DeviceContext context;
+			using (Device device = MakeDevice(out context))
+			using (context)
+			{
+				Texture2DDescription description = new Texture2DDescription { Width = 4, Height = 4, MipLevels = 3, ArraySize = 1, Format = ManagedDirectX.DXGI.Format.R8G8B8A8_UNORM, SampleDescription = new ManagedDirectX.DXGI.SampleDescription(1, 0) };
+				using (Texture2D heights = device.CreateTexture2D(description))
+				using (Texture2D normals = device.CreateTexture2D(description))
+				{
+					TextureObject native = ComObject.From<TextureObject>(heights.GetInternalPointer().ToPointer());
+					byte* level0 = (byte*)native.Memory;
+					for (int y = 0; y < 4; y++)
+						for (int x = 0; x < 4; x++)
+							level0[(y * 4 + x) * 4] = (byte)(x * 60);
+					heights.FilterTexture(context, 0, ManagedDirectX.Direct3DX11.FilterFlag.Box);
+					byte* level1 = (byte*)native.SubresourceMemory(1);
+					Assert.Equal(30, level1[0]);
+					Assert.Equal(150, level1[4]);
+					Assert.Equal(90, ((byte*)native.SubresourceMemory(2))[0]);
+
+					Texture2D.ComputeNormalMap(heights, 0, ManagedDirectX.Direct3DX11.ChannelFlag.Red, 1, normals, context);
+					byte* normal = (byte*)ComObject.From<TextureObject>(normals.GetInternalPointer().ToPointer()).Memory + 4 * (1 * 4 + 1);
+					// height rises by 120/255 over two texels along x: the normal leans to -x
+					Assert.True(normal[0] < 128);
+					Assert.Equal(128, normal[1]);
+				}
+			}
+		}
 	}
 }

@@ -69,7 +69,7 @@ namespace Tests
 		[Fact]
 		public unsafe void ComputeShaderCompilesAndDispatchIsRecorded()
 		{
-			byte[] code = BaseShader.CompileShader(ComputeSource, new[] { new ShaderMacro("SCALE", "2.0") }, "CSMain", "cs_5_0", HLSLFlags.None);
+			byte[] code = BaseShader.CompileShader(ComputeSource, new[] { new ShaderMacro("SCALE", "2.0") }, "CSMain", "cs_5_0", HLSLFlags.Debug);
 			Assert.Equal(0x07230203u, BitConverter.ToUInt32(code, 0));
 			Assert.Contains("OpEntryPoint GLCompute", BaseShader.DisassembleShader(code, false));
 

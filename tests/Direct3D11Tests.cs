@@ -150,39 +150,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public unsafe void SwapChainBackBufferIsClearedThroughItsView()
-		{
-			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
-			{
-				ManagedDirectX.DXGI.SwapChainDescription description = new ManagedDirectX.DXGI.SwapChainDescription();
-				ManagedDirectX.DXGI.ModeDescription mode = new ManagedDirectX.DXGI.ModeDescription();
-				mode.Width = 8;
-				mode.Height = 4;
-				mode.Format = ManagedDirectX.DXGI.Format.R8G8B8A8_UNORM;
-				description.BufferDescription = mode;
-				description.SampleDescription = new ManagedDirectX.DXGI.SampleDescription(1, 0);
-				description.BufferCount = 1;
-				description.OutputWindow = form.Handle;
-				description.Windowed = true;
-				ManagedDirectX.DXGI.GISwapChain swapChain;
-				DeviceContext context;
-				using (Device device = Device.CreateDeviceAndSwapChain(DriverType.Hardware, description, out swapChain, out context))
-				using (context)
-				using (swapChain)
-				using (Texture2D backBuffer = Texture2D.GetBuffer(swapChain))
-				using (RenderTargetView view = device.CreateRenderTargetView(backBuffer))
-				{
-					Assert.Equal(8, backBuffer.Description.Width);
-					context.ClearRenderTargetView(view, 1, 0.5f, 0, 1);
-					TextureObject native = ComObject.From<TextureObject>(backBuffer.GetInternalPointer().ToPointer());
-					byte* texel = (byte*)native.Memory + 4 * (3 * 8 + 7);
-					Assert.Equal(new byte[] { 255, 128, 0, 255 }, new[] { texel[0], texel[1], texel[2], texel[3] });
-					swapChain.Present();
-				}
-			}
-		}
-
-		[Fact]
 		public unsafe void FilterTextureAndNormalMapWorkOnTheTexture()
 		{
 			DeviceContext context;

@@ -193,7 +193,7 @@ namespace D3D11Helper
                 Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default,
                 ByteWidth = 4800,
                 BindFlags = BindingFlag.VertexBuffer,
-                CPUAccessFlags = CPUAccessFlag.None,
+                CPUAccessFlags = CPUAccessFlag.NoAccessRequired,
                 MiscFlags = ResourceMiscFlag.None
             };
 

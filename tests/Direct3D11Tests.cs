@@ -206,9 +206,8 @@ namespace Tests
 
 					Texture2D.ComputeNormalMap(heights, 0, ManagedDirectX.Direct3DX11.ChannelFlag.Red, 1, normals, context);
 					byte* normal = (byte*)ComObject.From<TextureObject>(normals.GetInternalPointer().ToPointer()).Memory + 4 * (1 * 4 + 1);
-					// height rises by 120/255 over two texels along x: the normal leans to -x
-					Assert.True(normal[0] < 128);
-					Assert.Equal(128, normal[1]);
+					// height rises by 120/255 over two texels along x: the normal (-0.426, 0, 0.905) leans to -x
+					Assert.Equal(new byte[] { 73, 128, 243, 255 }, new[] { normal[0], normal[1], normal[2], normal[3] });
 				}
 			}
 		}

@@ -370,11 +370,18 @@ public class DescriptionObject<T> : ComObject where T : struct
 	}
 }
 
-/// <summary>A shader: its stage and bytecode; it is not run.</summary>
+/// <summary>
+/// A shader: its stage and bytecode; it is not run. A geometry shader made with stream output also
+/// keeps its declaration (one "stream:SEMANTICindex.start+count@slot" text per entry), its strides
+/// and its rasterized stream.
+/// </summary>
 public class ShaderObject : ComObject
 {
 	public string Stage;
 	public byte[] Bytecode;
+	public string[] StreamOutput;
+	public uint[] Strides;
+	public uint RasterizedStream;
 
 	public ShaderObject(string stage, byte[] bytecode)
 	{
@@ -393,7 +400,6 @@ public class BlobObject : ResourceObject
 	}
 }
 
-public struct ID3D10Include { IntPtr handle; }
 public struct ID3D11Asynchronous { IntPtr handle; }
 public struct ID3D11BlendState { IntPtr handle; }
 public struct ID3D11Buffer { IntPtr handle; }
@@ -482,6 +488,33 @@ public unsafe struct ID3D10Blob
 	{
 		return ComObject.Of<BlobObject>(handle).Release();
 	}
+}
+
+/// <summary>
+/// ID3D10Include (ID3DInclude): the caller of D3DCompile implements it, by deriving from
+/// IncludeObject; the compiler opens each #include through it and closes what it opened.
+/// </summary>
+public unsafe struct ID3D10Include
+{
+	IntPtr handle;
+
+	public int Open(int includeType, sbyte* fileName, void* parentData, void** data, uint* bytes)
+	{
+		return ComObject.Of<IncludeObject>(handle).Open(includeType, fileName, parentData, data, bytes);
+	}
+
+	public int Close(void* data)
+	{
+		return ComObject.Of<IncludeObject>(handle).Close(data);
+	}
+}
+
+/// <summary>What an include handler implements: Open hands out an included file's text, Close frees it.</summary>
+public abstract unsafe class IncludeObject : ComObject
+{
+	public abstract int Open(int includeType, sbyte* fileName, void* parentData, void** data, uint* bytes);
+
+	public abstract int Close(void* data);
 }
 
 // Effects 11 and the D3DX11 compute primitives: only declared (no called member needs them).

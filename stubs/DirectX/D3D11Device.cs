@@ -146,7 +146,19 @@ public unsafe struct ID3D11Device
 	{
 		if (entries > 0 && declaration == null)
 			return HResult.E_INVALIDARG;
-		return NewShader("gs", bytecode, length, (void**)shader);
+		int result = NewShader("gs", bytecode, length, (void**)shader);
+		if (result == HResult.S_OK)
+		{
+			ShaderObject value = ComObject.From<ShaderObject>(*shader);
+			value.StreamOutput = new string[entries];
+			for (uint i = 0; i < entries; i++)
+				value.StreamOutput[i] = declaration[i].Stream + ":" + (declaration[i].SemanticName == null ? "" : new string(declaration[i].SemanticName)) + declaration[i].SemanticIndex + "." + declaration[i].StartComponent + "+" + declaration[i].ComponentCount + "@" + declaration[i].OutputSlot;
+			value.Strides = new uint[numStrides];
+			for (uint i = 0; i < numStrides; i++)
+				value.Strides[i] = strides[i];
+			value.RasterizedStream = rasterizedStream;
+		}
+		return result;
 	}
 
 	public int CreateHullShader(void* bytecode, UIntPtr length, ID3D11ClassLinkage* linkage, ID3D11HullShader** shader)

@@ -4,6 +4,8 @@ using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
 using ManagedDirectX.Direct3D11;
+using ManagedDirectX.Direct3D11.Thread;
+using ManagedDirectX.Direct3DX11;
 
 namespace ManagedDirectX.Direct3D11.Resource11
 {
@@ -35,6 +37,28 @@ namespace ManagedDirectX.Direct3D11.Resource11
 				throw new DirectXException(r);
 			}
 			return new ShaderResourceView(view);
+		}
+
+		/// <summary>
+		/// Starts loading an image file into a texture and a view of it on the thread pump and
+		/// returns at once; the loader's Process tells when the view is there.
+		/// </summary>
+		public static unsafe ShaderResourceViewAsyncLoader CreateShaderResourceViewFromFile(Device device, string fileName, ThreadPump pump)
+		{
+			ShaderResourceContainer* container = (ShaderResourceContainer*)global::msvcrt.malloc((uint)sizeof(ShaderResourceContainer));
+			container->hr = 0;
+			container->resourceView = null;
+			int r;
+			fixed (char* file = fileName)
+			{
+				r = d3dx11.D3DX11CreateShaderResourceViewFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->resourceView, &container->hr);
+			}
+			if (r != 0)
+			{
+				global::msvcrt.free(container);
+				throw new DirectXException(r);
+			}
+			return new ShaderResourceViewAsyncLoader(container);
 		}
 	}
 }

@@ -8,8 +8,8 @@ namespace ManagedDirectX.Direct3D11.Shader11
 	{
 		/// <summary>
 		/// Compiles HLSL source for the entry point and profile; a source that does not compile
-		/// throws DirectXException carrying the compiler's message. The include handler is not yet
-		/// joined to the compiler.
+		/// throws DirectXException carrying the compiler's message. An include handler reads each
+		/// #include through a NativeInclude that IncludePointer points at while the compile runs.
 		/// </summary>
 		public static unsafe byte[] CompileShader(string code, ShaderMacro[] defines, IncludeBase include, string functionName, string profile, HLSLFlags flags)
 		{
@@ -17,6 +17,9 @@ namespace ManagedDirectX.Direct3D11.Shader11
 			ID3D10Blob* blob = null;
 			ID3D10Blob* errors = null;
 			int r;
+			NativeInclude handler = include == null ? null : new NativeInclude(include);
+			if (handler != null)
+				include.IncludePointer = handler.As<ID3D10Include>();
 
 			using (marshal_context context = new marshal_context())
 			{
@@ -33,8 +36,13 @@ namespace ManagedDirectX.Direct3D11.Shader11
 				byte[] source = System.Text.Encoding.Default.GetBytes(code);
 				fixed (byte* pSource = source)
 				{
-					r = d3dcompiler.D3DCompile(pSource, new UIntPtr((uint)source.Length), null, macros, null, context.marshal_as(functionName), context.marshal_as(profile), (uint)flags, 0, &blob, &errors);
+					r = d3dcompiler.D3DCompile(pSource, new UIntPtr((uint)source.Length), null, macros, include == null ? null : include.IncludePointer, context.marshal_as(functionName), context.marshal_as(profile), (uint)flags, 0, &blob, &errors);
 				}
+			}
+			if (handler != null)
+			{
+				include.IncludePointer = null;
+				handler.Release();
 			}
 
 			string message = null;

@@ -1,0 +1,30 @@
+using ManagedDirectX.Direct3D11.Thread;
+using ManagedDirectX.Direct3DX11;
+
+namespace ManagedDirectX.Direct3D11.Resource11
+{
+	public partial class Resource
+	{
+		/// <summary>
+		/// Starts loading an image file into a texture on the thread pump and returns at once; the
+		/// loader's Process tells when the texture is there.
+		/// </summary>
+		public static unsafe ResourceAsyncLoader CreateTextureFromFile(Device device, string fileName, ThreadPump pump)
+		{
+			ResourceContainer* container = (ResourceContainer*)global::msvcrt.malloc((uint)sizeof(ResourceContainer));
+			container->result = 0;
+			container->container = null;
+			int r;
+			fixed (char* file = fileName)
+			{
+				r = d3dx11.D3DX11CreateTextureFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->container, &container->result);
+			}
+			if (r != 0)
+			{
+				global::msvcrt.free(container);
+				throw new DirectXException(r);
+			}
+			return new ResourceAsyncLoader(container);
+		}
+	}
+}

@@ -10,6 +10,7 @@ using FactoryType = ManagedDirectX.Direct2D.FactoryType;
 
 namespace Tests
 {
+	[Collection("libgdiplus")]
 	public class Direct2DTests
 	{
 		static readonly RectFloat Box = new RectFloat(10, 20, 110, 70);

@@ -9,6 +9,9 @@ using Buffer = ManagedDirectX.Direct3D11.Resource11.Buffer;
 
 namespace Tests
 {
+	// Classes that use WinForms or System.Drawing run one at a time: the fonts under libgdiplus
+	// (fontconfig, pango) are not thread-safe.
+	[Collection("libgdiplus")]
 	public class Direct3D11Tests
 	{
 		const string ComputeSource =

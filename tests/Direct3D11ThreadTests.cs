@@ -14,6 +14,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>Loads through a thread pump, includes served by an IncludeBase, and the Direct3D 11 jobs no helper uses.</summary>
+	[Collection("libgdiplus")]
 	public class Direct3D11ThreadTests
 	{
 		const string GeometrySource =

@@ -13,6 +13,7 @@ using Buffer = ManagedDirectX.Direct3D11.Resource11.Buffer;
 
 namespace Tests
 {
+	[Collection("libgdiplus")]
 	public class D3D11HelperTests
 	{
 		static string Output { get { return Path.GetDirectoryName(new Uri(typeof(D3D11HelperTests).Assembly.CodeBase).LocalPath); } }

@@ -1,88 +1,51 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace ManagedDirectX
 {
 	/// <summary>
-	/// Memory copies between native memory and managed values (MappedSubResource), as in the core part.
+	/// Memory copies between native memory and managed values (MappedSubResource): the core part's
+	/// DataBuffer does them.
 	/// </summary>
 	internal partial class InternalUtility
 	{
-		internal static int SizeOf<T>() where T : struct
+		internal static unsafe T[] ToManagedMemCopy<T>(void* source, int width) where T : struct
 		{
-			return Marshal.SizeOf(typeof(T));
+			return new DataBuffer(new IntPtr(source)).ReadData1D<T>(width);
 		}
 
-		/// <summary>
-		/// Copies byteCount bytes between native memory and a pinned managed array.
-		/// </summary>
-		private static unsafe void CopyArray(Array array, void* native, bool toNative, int byteCount)
+		internal static unsafe T[,] ToManagedMemCopy<T>(void* source, int width, int height) where T : struct
 		{
-			GCHandle handle = GCHandle.Alloc(array, GCHandleType.Pinned);
-			try
-			{
-				void* managed = handle.AddrOfPinnedObject().ToPointer();
-				if (toNative)
-					Buffer.MemoryCopy(managed, native, byteCount, byteCount);
-				else
-					Buffer.MemoryCopy(native, managed, byteCount, byteCount);
-			}
-			finally
-			{
-				handle.Free();
-			}
+			return new DataBuffer(new IntPtr(source)).ReadData2D<T>(width, height);
 		}
 
-		/// <summary>
-		/// Reads width elements of T, tightly packed, from native memory.
-		/// </summary>
-		internal unsafe static T[] ToManagedMemCopy<T>(void* source, int width) where T : struct
+		internal static unsafe T[,,] ToManagedMemCopy<T>(void* source, int width, int height, int depth) where T : struct
 		{
-			T[] returnValue = new T[width];
-			CopyArray(returnValue, source, false, width * SizeOf<T>());
-			return returnValue;
+			return new DataBuffer(new IntPtr(source)).ReadData3D<T>(width, height, depth);
 		}
 
-		internal unsafe static T[,] ToManagedMemCopy<T>(void* source, int width, int height) where T : struct
+		internal static unsafe T ToManagedMemCopy<T>(void* source) where T : struct
 		{
-			T[,] returnValue = new T[width, height];
-			CopyArray(returnValue, source, false, width * height * SizeOf<T>());
-			return returnValue;
+			return new DataBuffer(new IntPtr(source)).ReadData<T>();
 		}
 
-		internal unsafe static T[,,] ToManagedMemCopy<T>(void* source, int width, int height, int depth) where T : struct
+		internal static unsafe void ToNativeMemCopy<T>(T[] data, void* destination) where T : struct
 		{
-			T[,,] returnValue = new T[width, height, depth];
-			CopyArray(returnValue, source, false, width * height * depth * SizeOf<T>());
-			return returnValue;
+			new DataBuffer(new IntPtr(destination)).WriteData1D<T>(data);
 		}
 
-		internal unsafe static T ToManagedMemCopy<T>(void* source) where T : struct
+		internal static unsafe void ToNativeMemCopy<T>(T[,] data, void* destination) where T : struct
 		{
-			return PointerToStruct<T>(source);
+			new DataBuffer(new IntPtr(destination)).WriteData2D<T>(data);
 		}
 
-		/// <summary>
-		/// Writes every element of data, tightly packed, to native memory.
-		/// </summary>
-		internal unsafe static void ToNativeMemCopy<T>(T[] data, void* destination) where T : struct
+		internal static unsafe void ToNativeMemCopy<T>(T[,,] data, void* destination) where T : struct
 		{
-			CopyArray(data, destination, true, data.Length * SizeOf<T>());
+			new DataBuffer(new IntPtr(destination)).WriteData3D<T>(data);
 		}
 
-		internal unsafe static void ToNativeMemCopy<T>(T[,] data, void* destination) where T : struct
+		internal static unsafe void ToNativeMemCopy<T>(T data, void* destination) where T : struct
 		{
-			CopyArray(data, destination, true, data.Length * SizeOf<T>());
-		}
-
-		internal unsafe static void ToNativeMemCopy<T>(T[,,] data, void* destination) where T : struct
-		{
-			CopyArray(data, destination, true, data.Length * SizeOf<T>());
-		}
-
-		internal unsafe static void ToNativeMemCopy<T>(T data, void* destination) where T : struct
-		{
-			StructToPointer<T>(data, destination);
+			new DataBuffer(new IntPtr(destination)).WriteData<T>(data);
 		}
 	}
 }

@@ -65,59 +65,26 @@ public unsafe struct ID3D11Device
 
 	public int CreateUnorderedAccessView(ID3D11Resource* resource, D3D11_UNORDERED_ACCESS_VIEW_DESC* description, ID3D11UnorderedAccessView** view)
 	{
-		ViewObject value = NewView("UnorderedAccessView", resource);
-		if (value == null)
-			return HResult.E_INVALIDARG;
-		if (description != null)
-		{
-			value.Format = description->Format;
-			value.ViewDimension = description->ViewDimension;
-			value.Union = description->Buffer;
-		}
-		return Hand(value, (void**)view);
+		D3D11_UNORDERED_ACCESS_VIEW_DESC given = description == null ? default : *description;
+		return NewView("UnorderedAccessView", resource, description != null, given.Format, given.ViewDimension, 0, given.Buffer, (void**)view);
 	}
 
 	public int CreateRenderTargetView(ID3D11Resource* resource, D3D11_RENDER_TARGET_VIEW_DESC* description, ID3D11RenderTargetView** view)
 	{
-		ViewObject value = NewView("RenderTargetView", resource);
-		if (value == null)
-			return HResult.E_INVALIDARG;
-		if (description != null)
-		{
-			value.Format = description->Format;
-			value.ViewDimension = description->ViewDimension;
-			value.Union = description->Texture;
-		}
-		return Hand(value, (void**)view);
+		D3D11_RENDER_TARGET_VIEW_DESC given = description == null ? default : *description;
+		return NewView("RenderTargetView", resource, description != null, given.Format, given.ViewDimension, 0, given.Texture, (void**)view);
 	}
 
 	public int CreateDepthStencilView(ID3D11Resource* resource, D3D11_DEPTH_STENCIL_VIEW_DESC* description, ID3D11DepthStencilView** view)
 	{
-		ViewObject value = NewView("DepthStencilView", resource);
-		if (value == null)
-			return HResult.E_INVALIDARG;
-		if (description != null)
-		{
-			value.Format = description->Format;
-			value.ViewDimension = description->ViewDimension;
-			value.Flags = description->Flags;
-			value.Union = description->Texture;
-		}
-		return Hand(value, (void**)view);
+		D3D11_DEPTH_STENCIL_VIEW_DESC given = description == null ? default : *description;
+		return NewView("DepthStencilView", resource, description != null, given.Format, given.ViewDimension, given.Flags, given.Texture, (void**)view);
 	}
 
 	public int CreateShaderResourceView(ID3D11Resource* resource, D3D11_SHADER_RESOURCE_VIEW_DESC* description, ID3D11ShaderResourceView** view)
 	{
-		ViewObject value = NewView("ShaderResourceView", resource);
-		if (value == null)
-			return HResult.E_INVALIDARG;
-		if (description != null)
-		{
-			value.Format = description->Format;
-			value.ViewDimension = description->ViewDimension;
-			value.Union = description->Texture;
-		}
-		return Hand(value, (void**)view);
+		D3D11_SHADER_RESOURCE_VIEW_DESC given = description == null ? default : *description;
+		return NewView("ShaderResourceView", resource, description != null, given.Format, given.ViewDimension, 0, given.Texture, (void**)view);
 	}
 
 	public int CreateInputLayout(D3D11_INPUT_ELEMENT_DESC* elements, uint count, void* bytecode, UIntPtr bytecodeLength, ID3D11InputLayout** layout)
@@ -201,10 +168,21 @@ public unsafe struct ID3D11Device
 		return description == null ? HResult.E_INVALIDARG : Hand(new DescriptionObject<D3D11_SAMPLER_DESC>(*description), (void**)state);
 	}
 
-	static ViewObject NewView(string kind, ID3D11Resource* resource)
+	/// <summary>Makes a view of the resource, with the description's fields when one is given, and hands it out.</summary>
+	static int NewView(string kind, ID3D11Resource* resource, bool described, DXGI_FORMAT format, int dimension, uint flags, D3D11_VIEW_UNION union, void** view)
 	{
-		ResourceObject value = ComObject.From<ResourceObject>(resource);
-		return value == null ? null : new ViewObject(kind, value);
+		ResourceObject target = ComObject.From<ResourceObject>(resource);
+		if (target == null)
+			return HResult.E_INVALIDARG;
+		ViewObject value = new ViewObject(kind, target);
+		if (described)
+		{
+			value.Format = format;
+			value.ViewDimension = dimension;
+			value.Flags = flags;
+			value.Union = union;
+		}
+		return Hand(value, view);
 	}
 
 	static int NewShader(string stage, void* bytecode, UIntPtr length, void** shader)

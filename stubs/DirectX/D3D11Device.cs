@@ -3,7 +3,6 @@
 // Clear...View fills the view's texture, Set... calls are kept and Draw, DrawIndexed and Dispatch
 // are recorded with their arguments. Nothing is run or rasterized.
 using System;
-using System.Runtime.InteropServices;
 
 public unsafe struct ID3D11Device
 {
@@ -189,9 +188,7 @@ public unsafe struct ID3D11Device
 	{
 		if (bytecode == null || length == UIntPtr.Zero)
 			return HResult.E_INVALIDARG;
-		byte[] code = new byte[(int)length.ToUInt32()];
-		Marshal.Copy(new IntPtr(bytecode), code, 0, code.Length);
-		return Hand(new ShaderObject(stage, code), shader);
+		return Hand(new ShaderObject(stage, ResourceObject.Read(bytecode, (int)length.ToUInt32())), shader);
 	}
 
 	/// <summary>Hands the new object's one reference out through the out pointer (or drops it for a null one).</summary>
@@ -381,7 +378,7 @@ public unsafe struct ID3D11DeviceContext
 		else if (TextureObject.BitsPerTexel(texture.Format) == 32)
 		{
 			bool bgra = format >= 87 && format <= 93;
-			texel = new byte[] { Unorm(color[bgra ? 2 : 0]), Unorm(color[1]), Unorm(color[bgra ? 0 : 2]), Unorm(color[3]) };
+			texel = new byte[] { TextureObject.Unorm(color[bgra ? 2 : 0]), TextureObject.Unorm(color[1]), TextureObject.Unorm(color[bgra ? 0 : 2]), TextureObject.Unorm(color[3]) };
 		}
 		else
 			return;
@@ -412,11 +409,6 @@ public unsafe struct ID3D11DeviceContext
 				*(uint*)(memory + i) = texelValue;
 			}
 		}
-	}
-
-	static byte Unorm(float value)
-	{
-		return (byte)(Math.Max(0, Math.Min(1, value)) * 255 + 0.5f);
 	}
 
 	static void Fill(TextureObject texture, byte[] texel)

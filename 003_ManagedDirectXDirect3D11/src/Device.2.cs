@@ -21,11 +21,7 @@ namespace ManagedDirectX.Direct3D11
 
 			fixed (int* pLevels = levels)
 			{
-				int r = d3d11.D3D11CreateDevice(AdapterPointer(adapter), (int)driverType, IntPtr.Zero, (uint)flags, levels == null ? null : pLevels, levels == null ? 0 : (uint)levels.Length, d3d11.D3D11_SDK_VERSION, &device, &level, &context);
-				if (r != 0)
-				{
-					throw new DirectXException(r);
-				}
+				Check(d3d11.D3D11CreateDevice(AdapterPointer(adapter), (int)driverType, IntPtr.Zero, (uint)flags, levels == null ? null : pLevels, levels == null ? 0 : (uint)levels.Length, d3d11.D3D11_SDK_VERSION, &device, &level, &context));
 			}
 
 			featureLevel = (FeatureLevel)level;
@@ -49,11 +45,7 @@ namespace ManagedDirectX.Direct3D11
 
 			fixed (int* pLevels = levels)
 			{
-				int r = d3d11.D3D11CreateDeviceAndSwapChain(AdapterPointer(adapter), (int)driverType, IntPtr.Zero, (uint)flags, levels == null ? null : pLevels, levels == null ? 0 : (uint)levels.Length, d3d11.D3D11_SDK_VERSION, &nativeDescription, &chain, &device, &level, &context);
-				if (r != 0)
-				{
-					throw new DirectXException(r);
-				}
+				Check(d3d11.D3D11CreateDeviceAndSwapChain(AdapterPointer(adapter), (int)driverType, IntPtr.Zero, (uint)flags, levels == null ? null : pLevels, levels == null ? 0 : (uint)levels.Length, d3d11.D3D11_SDK_VERSION, &nativeDescription, &chain, &device, &level, &context));
 			}
 
 			featureLevel = (FeatureLevel)level;

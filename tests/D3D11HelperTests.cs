@@ -9,6 +9,7 @@ using ManagedDirectX;
 using ManagedDirectX.Direct3D11;
 using ManagedDirectX.Direct3D11.Resource11;
 using Xunit;
+using static Tests.Direct3D11Tests;
 using Buffer = ManagedDirectX.Direct3D11.Resource11.Buffer;
 
 namespace Tests
@@ -53,11 +54,6 @@ namespace Tests
 				Console.WriteLine(error.InnerException);
 				return 1;
 			}
-		}
-
-		static unsafe T Native<T>(IBaseDX11 item) where T : ComObject
-		{
-			return ComObject.From<T>(item.GetInternalPointer().ToPointer());
 		}
 
 		static TextureObject TextureOf(IBaseDX11 view)
@@ -148,7 +144,7 @@ namespace Tests
 					Assert.All(ReadBack(manager, backBuffer), texel => Assert.Equal(0xFF0000FFu, texel));
 				Assert.Equal(0.25f, BitConverter.ToSingle(BitConverter.GetBytes(System.Runtime.InteropServices.Marshal.ReadInt32(TextureOf(manager.DepthStencilPointer).Memory)), 0));
 				manager.Present();
-				Assert.Equal(1, ComObject.From<SwapChainObject>(manager.SwapChainPointer.GetInternalPointer().ToPointer()).PresentCount);
+				Assert.Equal(1, Native<SwapChainObject>(manager.SwapChainPointer).PresentCount);
 
 				RenderTargetView oldView = manager.RenderTargetPointer;
 				manager.Resize(32, 16);

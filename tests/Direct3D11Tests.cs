@@ -24,9 +24,10 @@ namespace Tests
 			return Device.CreateDevice(DriverType.Hardware, CreateDeviceFlag.SingleThreaded, out context);
 		}
 
-		static unsafe ContextObject Native(DeviceContext context)
+		/// <summary>The stand-in object behind a wrapper (the other test classes use it too).</summary>
+		internal static unsafe T Native<T>(IBaseInterface item) where T : ComObject
 		{
-			return ComObject.From<ContextObject>(context.GetInternalPointer().ToPointer());
+			return ComObject.From<T>(item.GetInternalPointer().ToPointer());
 		}
 
 		[Fact]
@@ -83,8 +84,8 @@ namespace Tests
 			{
 				context.CSSetShader(shader);
 				context.Dispatch(4, 2, 1);
-				ContextObject native = Native(context);
-				Assert.Same(ComObject.From<ComObject>(shader.GetInternalPointer().ToPointer()), native.Bound("CS.Shader"));
+				ContextObject native = Native<ContextObject>(context);
+				Assert.Same(Native<ComObject>(shader), native.Bound("CS.Shader"));
 				D3D11Call call = native.Calls[native.Calls.Count - 1];
 				Assert.Equal("Dispatch", call.Name);
 				Assert.Equal(new[] { 4, 2, 1 }, call.Arguments);
@@ -140,7 +141,7 @@ namespace Tests
 			Buffer buffer = device.CreateBuffer(new BufferDescription { ByteWidth = 16 });
 			unsafe
 			{
-				ResourceObject native = ComObject.From<ResourceObject>(buffer.GetInternalPointer().ToPointer());
+				ResourceObject native = Native<ResourceObject>(buffer);
 				buffer.Dispose();
 				Assert.False(buffer.IsValid);
 				Assert.True(native.Freed);
@@ -163,7 +164,7 @@ namespace Tests
 				using (Texture2D heights = device.CreateTexture2D(description))
 				using (Texture2D normals = device.CreateTexture2D(description))
 				{
-					TextureObject native = ComObject.From<TextureObject>(heights.GetInternalPointer().ToPointer());
+					TextureObject native = Native<TextureObject>(heights);
 					byte* level0 = (byte*)native.Memory;
 					for (int y = 0; y < 4; y++)
 						for (int x = 0; x < 4; x++)
@@ -175,7 +176,7 @@ namespace Tests
 					Assert.Equal(90, ((byte*)native.SubresourceMemory(2))[0]);
 
 					Texture2D.ComputeNormalMap(heights, 0, ManagedDirectX.Direct3DX11.ChannelFlag.Red, 1, normals, context);
-					byte* normal = (byte*)ComObject.From<TextureObject>(normals.GetInternalPointer().ToPointer()).Memory + 4 * (1 * 4 + 1);
+					byte* normal = (byte*)Native<TextureObject>(normals).Memory + 4 * (1 * 4 + 1);
 					// height rises by 120/255 over two texels along x: the normal (-0.426, 0, 0.905) leans to -x
 					Assert.Equal(new byte[] { 73, 128, 243, 255 }, new[] { normal[0], normal[1], normal[2], normal[3] });
 				}

@@ -10,6 +10,7 @@ using ManagedDirectX.Direct3D11.Shader11;
 using ManagedDirectX.Direct3D11.Thread;
 using ManagedDirectX.Direct3DX11;
 using Xunit;
+using static Tests.Direct3D11Tests;
 
 namespace Tests
 {
@@ -31,11 +32,6 @@ namespace Tests
 				System.Threading.Thread.Sleep(10);
 			}
 			return loader.Interface;
-		}
-
-		static unsafe T Native<T>(IBaseDX11 value) where T : ComObject
-		{
-			return ComObject.From<T>(value.GetInternalPointer().ToPointer());
 		}
 
 		[Fact]

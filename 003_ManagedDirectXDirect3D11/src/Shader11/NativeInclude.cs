@@ -25,7 +25,7 @@ namespace ManagedDirectX.Direct3D11.Shader11
 			byte[] returnValue = include.Open((IncludeType)includeType, InternalUtility.PointerToStringA(fileName), parentData == null ? null : InternalUtility.PointerToStringA(parentData));
 			if (returnValue == null)
 			{
-				return unchecked((int)0x80004005);
+				return HResult.E_FAIL;
 			}
 			byte* copy = (byte*)global::msvcrt.malloc((uint)returnValue.Length + 1);
 			Marshal.Copy(returnValue, 0, new IntPtr(copy), returnValue.Length);

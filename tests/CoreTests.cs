@@ -66,6 +66,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DxgiStructsMarshalAtTheirNativeSizes()
+		{
+			Assert.Equal(4 * 4 + 1025 * 4, Marshal.SizeOf(typeof(ManagedDirectX.DXGI.GammaControlCapabilities)));
+			Assert.Equal(2 * IntPtr.Size, Marshal.SizeOf(typeof(ManagedDirectX.DXGI.MappedRect)));
+		}
+
+		[Fact]
 		public void DirectXExceptionTextCarriesCodeAndNativeDescription()
 		{
 			int code = unchecked((int)0x80070057);

@@ -40,7 +40,8 @@ namespace ManagedDirectX.DXGI
 	}
 
 	/// <summary>
-	/// Adapter identity and memory sizes; the three memory counts are held in int.
+	/// Adapter identity and memory sizes; the three memory counts are pointer-sized natively and
+	/// held in long.
 	/// </summary>
 	public struct AdapterDescription
 	{
@@ -49,9 +50,9 @@ namespace ManagedDirectX.DXGI
 		int deviceId;
 		int subSysId;
 		int revision;
-		int dedicatedVideoMemory;
-		int dedicatedSystemMemory;
-		int sharedSystemMemory;
+		long dedicatedVideoMemory;
+		long dedicatedSystemMemory;
+		long sharedSystemMemory;
 		LuID adapterLuid;
 		/// <summary>
 		/// The setter marks its value for ANSI string marshalling.
@@ -81,17 +82,17 @@ namespace ManagedDirectX.DXGI
 			get { return this.revision; }
 			set { this.revision = value; }
 		}
-		public int DedicatedVideoMemory 
+		public long DedicatedVideoMemory 
 		{
 			get { return this.dedicatedVideoMemory; }
 			set { this.dedicatedVideoMemory = value; }
 		}
-		public int DedicatedSystemMemory 
+		public long DedicatedSystemMemory 
 		{
 			get { return this.dedicatedSystemMemory; }
 			set { this.dedicatedSystemMemory = value; }
 		}
-		public int SharedSystemMemory 
+		public long SharedSystemMemory 
 		{
 			get { return this.sharedSystemMemory; }
 			set { this.sharedSystemMemory = value; }
@@ -113,9 +114,9 @@ namespace ManagedDirectX.DXGI
         int deviceId;
         int subSysId;
         int revision;
-        int dedicatedVideoMemory;
-        int dedicatedSystemMemory;
-        int sharedSystemMemory;
+        long dedicatedVideoMemory;
+        long dedicatedSystemMemory;
+        long sharedSystemMemory;
         LuID adapterLuid;
         AdapterFlag flags;
         public string Description
@@ -144,17 +145,17 @@ namespace ManagedDirectX.DXGI
             get { return this.revision; }
             set { this.revision = value; }
         }
-        public int DedicatedVideoMemory
+        public long DedicatedVideoMemory
         {
             get { return this.dedicatedVideoMemory; }
             set { this.dedicatedVideoMemory = value; }
         }
-        public int DedicatedSystemMemory
+        public long DedicatedSystemMemory
         {
             get { return this.dedicatedSystemMemory; }
             set { this.dedicatedSystemMemory = value; }
         }
-        public int SharedSystemMemory
+        public long SharedSystemMemory
         {
             get { return this.sharedSystemMemory; }
             set { this.sharedSystemMemory = value; }
@@ -267,7 +268,7 @@ namespace ManagedDirectX.DXGI
 		public float maxConvertedValue;
 		public float minConvertedValue;
 		public int numGammaControlPoints;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1025, ArraySubType = UnmanagedType.Struct)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1025, ArraySubType = UnmanagedType.R4)]
 		public float[] controlPointPositions;
 
 		public bool ScaleAndOffsetSupported
@@ -309,11 +310,9 @@ namespace ManagedDirectX.DXGI
 	{
 		internal int pitch;
 		/// <summary>
-		/// Declared as a one-byte inline array, so the marshaller copies only the first byte of the
-		/// mapped data.
+		/// The native pointer to the mapped data.
 		/// </summary>
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1, ArraySubType = UnmanagedType.I1)]
-		internal byte[] bits;
+		internal IntPtr bits;
 
 		public int Pitch
 		{
@@ -321,7 +320,7 @@ namespace ManagedDirectX.DXGI
 			set { this.pitch = value; }
 		}
 
-		public byte[] Bits
+		public IntPtr Bits
 		{
             get { return this.bits; }
 			set { this.bits = value; }

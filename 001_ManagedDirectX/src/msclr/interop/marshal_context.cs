@@ -68,6 +68,7 @@ namespace msclr.interop
 		{
 			if (_ptr != null)
 				NativeMethods.DeleteArray(_ptr);
+			_ptr = null;
 		}
 
 		protected virtual void Dispose(bool __disposing)
@@ -107,13 +108,14 @@ namespace msclr.interop
 		}
 
 		/// <summary>
-		/// The handle is checked against zero so a node whose allocation never happened is not
-		/// freed.
+		/// The handle is checked against zero so a node whose allocation never happened, or that
+		/// was freed before, is not freed.
 		/// </summary>
 		private void this_finalizer()
 		{
 			if (_ip != IntPtr.Zero)
 				Marshal.FreeHGlobal(_ip);
+			_ip = IntPtr.Zero;
 		}
 
 		protected virtual void Dispose(bool __disposing)

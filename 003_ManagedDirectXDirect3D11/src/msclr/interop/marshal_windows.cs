@@ -31,9 +31,10 @@ namespace msclr.interop
 
 		private unsafe void DisposeNative()
 		{
-			// The null check keeps free from being called when nothing was allocated.
+			// The null check keeps free from being called when nothing was allocated, or twice.
 			if (_ptr != null)
 				global::Module1.free((void*)_ptr);
+			_ptr = null;
 		}
 
 		protected virtual void Dispose(bool disposing)
@@ -72,9 +73,10 @@ namespace msclr.interop
 
 		private void DisposeNative()
 		{
-			// Zero means nothing was allocated, so FreeHGlobal is skipped.
+			// Zero means nothing was allocated, or it was freed before, so FreeHGlobal is skipped.
 			if (_ip != IntPtr.Zero)
 				Marshal.FreeHGlobal(_ip);
+			_ip = IntPtr.Zero;
 		}
 
 		protected virtual void Dispose(bool disposing)

@@ -71,6 +71,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MappedRowsLieRowPitchApart()
+		{
+			IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(24);
+			try
+			{
+				for (int offset = 0; offset < 24; offset += 4)
+					System.Runtime.InteropServices.Marshal.WriteInt32(memory, offset, -1);
+				MappedSubResource mapped = new MappedSubResource { Data = memory, RowPitch = 12, DepthPitch = 24 };
+				int[,] grid = { { 1, 2 }, { 3, 4 } };
+				mapped.WriteData2D(grid);
+				Assert.Equal(new[] { 3, -1 }, new[] { System.Runtime.InteropServices.Marshal.ReadInt32(memory, 12), System.Runtime.InteropServices.Marshal.ReadInt32(memory, 8) });
+				Assert.Equal(grid, mapped.ReadData2D<int>(2, 2));
+			}
+			finally
+			{
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(memory);
+			}
+		}
+
+		[Fact]
+		public void QueryDataMarshalsAtItsNativeSize()
+		{
+			Assert.Equal(11 * 8, System.Runtime.InteropServices.Marshal.SizeOf(typeof(QueryDataPipelineStatistics)));
+		}
+
+		[Fact]
 		public unsafe void ComputeShaderCompilesAndDispatchIsRecorded()
 		{
 			byte[] code = BaseShader.CompileShader(ComputeSource, new[] { new ShaderMacro("SCALE", "2.0") }, "CSMain", "cs_5_0", HLSLFlags.Debug);

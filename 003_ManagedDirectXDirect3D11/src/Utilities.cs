@@ -210,8 +210,8 @@ namespace ManagedDirectX.Direct3D11
 	}
 
 	/// <summary>
-	/// Counters follow the native order, with the hull and domain shader counts placed last after
-	/// the pixel shader count.
+	/// Counters follow the native order, with the hull, domain and compute shader counts placed
+	/// last after the pixel shader count.
 	/// </summary>
 	public struct QueryDataPipelineStatistics
 	{
@@ -225,6 +225,7 @@ namespace ManagedDirectX.Direct3D11
 		ulong pSInvocations;
 		ulong hSInvocations;
 		ulong dSInvocations;
+		ulong cSInvocations;
 
 		public ulong IAVertices { get { return iAVertices; } set { iAVertices = value; } }
 		public ulong IAPrimitives { get { return iAPrimitives; } set { iAPrimitives = value; } }
@@ -236,6 +237,7 @@ namespace ManagedDirectX.Direct3D11
 		public ulong PSInvocations { get { return pSInvocations; } set { pSInvocations = value; } }
 		public ulong HSInvocations { get { return hSInvocations; } set { hSInvocations = value; } }
 		public ulong DSInvocations { get { return dSInvocations; } set { dSInvocations = value; } }
+		public ulong CSInvocations { get { return cSInvocations; } set { cSInvocations = value; } }
 	}
 
 	public struct QueryDataStreamOutputStatistics

@@ -24,10 +24,10 @@ namespace ManagedDirectX.Direct3D11
 		/// <param name="minDepth">minimum depth of the clip volume (0 to 1).</param>
 		/// <param name="maxDepth">maximum depth of the clip volume (0 to 1).</param>
 		/// </summary>
-		public Viewport11( float topLeftX, float topLeftY, float width, float height, float minDepth, float maxDepth )
+		public Viewport11( float topLeftX, float topLeftY, float width, float height, float minDepth, float maxDepth ) : this()
 		{
-			// Each value goes through its property setter, which only stores the field, so all six
-			// fields are assigned before the constructor ends.
+			// The fields start zeroed (this()), then each value goes through its property setter,
+			// which only stores the field.
 			TopLeftX = topLeftX;
 			TopLeftY = topLeftY;
 			Width = width;

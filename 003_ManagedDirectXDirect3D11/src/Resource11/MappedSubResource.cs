@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace ManagedDirectX.Direct3D11.Resource11
 {
@@ -35,21 +36,22 @@ namespace ManagedDirectX.Direct3D11.Resource11
         }
 
         /// <summary>
-        /// Rows are read as tightly packed, so padding from a RowPitch larger than width times the
-        /// element size would shift every row after the first.
+        /// Reads height rows of width elements that lie RowPitch bytes apart, so padding at the end
+        /// of each row is skipped.
         /// </summary>
         public unsafe T[,] ReadData2D<T>(int width, int height) where T : struct
         {
-            return InternalUtility.ToManagedMemCopy<T>(Data.ToPointer(), width, height);
+            fixed (byte* rows = CopyRows<T>(null, width, height, 1))
+                return InternalUtility.ToManagedMemCopy<T>(rows, width, height);
         }
 
         /// <summary>
-        /// Like the 2D read, both RowPitch and DepthPitch are ignored and the slices are assumed to
-        /// be contiguous.
+        /// Like the 2D read, with depth slices that lie DepthPitch bytes apart.
         /// </summary>
         public unsafe T[, ,] ReadData3D<T>(int width, int height, int depth) where T : struct
         {
-            return InternalUtility.ToManagedMemCopy<T>(Data.ToPointer(), width, height, depth);
+            fixed (byte* rows = CopyRows<T>(null, width, height, depth))
+                return InternalUtility.ToManagedMemCopy<T>(rows, width, height, depth);
         }
 
         /// <summary>
@@ -70,21 +72,50 @@ namespace ManagedDirectX.Direct3D11.Resource11
         }
 
         /// <summary>
-        /// Writes rows back to back, without RowPitch padding between them.
+        /// Writes rows RowPitch bytes apart, leaving the padding between them untouched.
         /// </summary>
         public unsafe void WriteData2D<T>(T[,] data) where T : struct
         {
-            InternalUtility.ToNativeMemCopy<T>(data, Data.ToPointer());
+            byte[] rows = new byte[data.Length * Marshal.SizeOf(typeof(T))];
+            fixed (byte* tight = rows)
+                InternalUtility.ToNativeMemCopy<T>(data, tight);
+            CopyRows<T>(rows, data.GetLength(0), data.GetLength(1), 1);
         }
 
         public unsafe void WriteData3D<T>(T[, ,] data) where T : struct
         {
-            InternalUtility.ToNativeMemCopy<T>(data, Data.ToPointer());
+            byte[] rows = new byte[data.Length * Marshal.SizeOf(typeof(T))];
+            fixed (byte* tight = rows)
+                InternalUtility.ToNativeMemCopy<T>(data, tight);
+            CopyRows<T>(rows, data.GetLength(0), data.GetLength(1), data.GetLength(2));
         }
 
         public unsafe void WriteData<T>(T data) where T : struct
         {
             InternalUtility.ToNativeMemCopy<T>(data, Data.ToPointer());
+        }
+
+        /// <summary>
+        /// Copies depth slices of height rows of width elements of T between the mapped data, where
+        /// rows lie RowPitch and slices DepthPitch bytes apart, and rows packed back to back: into
+        /// the mapped data when rows are given, else out of it into the array returned.
+        /// </summary>
+        private byte[] CopyRows<T>(byte[] rows, int width, int height, int depth) where T : struct
+        {
+            int rowSize = width * Marshal.SizeOf(typeof(T));
+            bool toMapped = rows != null;
+            if (!toMapped)
+                rows = new byte[rowSize * height * depth];
+            for (int z = 0; z < depth; z++)
+                for (int y = 0; y < height; y++)
+                {
+                    IntPtr row = Data + z * DepthPitch + y * RowPitch;
+                    if (toMapped)
+                        Marshal.Copy(rows, (z * height + y) * rowSize, row, rowSize);
+                    else
+                        Marshal.Copy(row, rows, (z * height + y) * rowSize, rowSize);
+                }
+            return rows;
         }
 
 	}

@@ -82,7 +82,7 @@ namespace Tests
 				Assert.StartsWith("Compute Shader ", lines[1]);
 				Assert.Equal("STARTING CPU Algorithm", lines[2].Trim());
 				Assert.StartsWith("GPU is ", lines[4]);
-				Assert.Equal("TEST 1 CS: 0 CPU: 3.718282", lines[5].Trim());
+				Assert.Equal("TEST 1 CS: 0 CPU: 2.718282", lines[5].Trim());
 				Assert.Equal(9, lines.Length);
 			}
 		}
@@ -155,6 +155,9 @@ namespace Tests
 
 				Assert.Equal(FillMode.Wireframe, manager.CreateRasterizer(true).GetDescription().FillMode);
 				Assert.Equal(FillMode.Solid, manager.RasterState.GetDescription().FillMode);
+
+				DeviceManager fullScreen = new DeviceManager(form.Handle, 64, 48, false, false);
+				Assert.Equal(0, Native<SwapChainObject>(fullScreen.SwapChainPointer).Description.Windowed);
 			}
 		}
 
@@ -248,6 +251,13 @@ namespace Tests
 
 			font.DrawString("", 0, 0, 800, 600);
 			Assert.Single(context.Calls);
+
+			// A tab, which the sheet does not hold, takes the space's cell (0, 0), 5.33 pixels wide.
+			font.DrawString("\t!", 100, 60, 800, 600);
+			Assert.Equal("Draw 12,0", context.Calls.Select(call => call.Name + " " + string.Join(",", call.Arguments)).Last());
+			System.Runtime.InteropServices.Marshal.Copy(constants.Memory, corners, 0, corners.Length);
+			Assert.Equal(new[] { -0.75f, 0.8f, 0, 0 }, corners.Take(4));
+			Assert.Equal((100 + 5.33f) / 800 * 2 - 1, corners[16], 5);
 		}
 	}
 }

@@ -7,12 +7,22 @@ namespace D3D11Helper
 {
     public partial class DeviceManager
     {
+        private void CreateWindowedDevice(IntPtr handle, int width, int heigth, bool debugMode)
+        {
+            CreateDevice(handle, width, heigth, true, debugMode);
+        }
+
+        private void CreateFullScreenDevice(IntPtr handle, int width, int heigth, bool debugMode)
+        {
+            CreateDevice(handle, width, heigth, false, debugMode);
+        }
+
         /// <summary>
         /// Creates the device, its context and a swap chain for the window: one R8G8B8A8_UNORM
-        /// back buffer of width x height, windowed, used as a render target, one sample. The
-        /// debug layer is asked for in debug mode.
+        /// back buffer of width x height, windowed or full screen, used as a render target, one
+        /// sample. The debug layer is asked for in debug mode.
         /// </summary>
-        private void CreateWindowedDevice(IntPtr handle, int width, int heigth, bool debugMode)
+        private void CreateDevice(IntPtr handle, int width, int heigth, bool windowed, bool debugMode)
         {
             SwapChainDescription description = new SwapChainDescription();
             description.BufferCount = 1;
@@ -20,7 +30,7 @@ namespace D3D11Helper
             description.BufferUsage = Usage.RenderTargetOutput;
             description.OutputWindow = handle;
             description.SampleDescription = new SampleDescription(1, 0);
-            description.Windowed = true;
+            description.Windowed = windowed;
             description.SwapEffect = SwapEffect.Discard;
             description.Flags = SwapChainFlag.AllowModeSwitch;
 

@@ -104,6 +104,8 @@ namespace D3D11Helper
         {
             if (windowed)
                 CreateWindowedDevice(handle, width, heigth, debugMode);
+            else
+                CreateFullScreenDevice(handle, width, heigth, debugMode);
 
             // The views must exist before SetTargets binds them, so this order is required.
             CreateTargetView(width, heigth);

@@ -214,13 +214,13 @@ namespace D3D11Helper
             Draw();
         }
         /// <summary>
-        /// Builds the corner data for the string and uploads it. Text longer than 200 characters
-        /// overruns currentDesc. Characters below code 32 fall outside fontDescription.
+        /// Builds the corner data for the string and uploads it. Only the first 200 characters fit
+        /// currentDesc; characters that fontDescription does not hold are drawn as a space.
         /// </summary>
         public void SetText(string text, int x, int y, int width, int height)
         {
             // Draw reads this count, so it must match the number of quads written below.
-            textLength = text.Length;
+            textLength = System.Math.Min(text.Length, 200);
             float offsetX = 0;
             int i2 = 0;
             // Glyphs are laid out on one line. Each one advances the pen by its own width, and
@@ -228,6 +228,9 @@ namespace D3D11Helper
             for (int i = 0; i < textLength; i++)
             {
                 int character = (int)text[i];
+                // Codes 32 to 126 have entries; any other character takes the space's.
+                if (character < 32 || character > 126)
+                    character = 32;
 
                 float u = fontDescription[character - 32].X;
                 float v = fontDescription[character - 32].Y;

@@ -136,9 +136,10 @@ namespace D3D11Helper
         {
             var wavefrontobjs = WaveFrontModel.CreateFromObj(path);
             string directory = Path.GetDirectoryName(path);
-            // Each model gives one material, from its first face count and its first material's
-            // texture. Only the texture's file name is kept, joined to the OBJ's folder.
-            var materials = wavefrontobjs.Select(w => new Material3D(w.FaceCounts.First(), directory + "\\" + Path.GetFileName(w.MeshMaterial.First().TextureName), manager)).ToArray();
+            // Each model gives one material, whose index count is three times its first face count,
+            // and its first material's texture. Only the texture's file name is kept, joined to the
+            // OBJ's folder.
+            var materials = wavefrontobjs.Select(w => new Material3D(w.FaceCounts.First() * 3, directory + "\\" + Path.GetFileName(w.MeshMaterial.First().TextureName), manager)).ToArray();
             var models = wavefrontobjs.First();
             // Models are merged in array order, which keeps them lined up with the material order.
             for (int i = 1; i < wavefrontobjs.Length; i++)

@@ -18,12 +18,12 @@ namespace Tutorial
 
     /// <summary>
     /// A mesh read from a Wavefront OBJ file: one model per material group (usemtl), with its
-    /// vertices, its 16-bit indices, its index count and its material.
+    /// vertices, its 16-bit indices, its face (triangle) count and its material.
     /// </summary>
     public class WaveFrontModel
     {
         /// <summary>
-        /// Index count of each material group the model holds, in order.
+        /// Face (triangle) count of each material group the model holds, in order.
         /// </summary>
         public List<int> FaceCounts { get; private set; }
         public List<WaveFrontMaterial> MeshMaterial { get; private set; }
@@ -93,7 +93,7 @@ namespace Tutorial
                                 current.AddCorner(parts[1], corners, positions, texcoords, normals);
                                 current.AddCorner(parts[i], corners, positions, texcoords, normals);
                                 current.AddCorner(parts[i + 1], corners, positions, texcoords, normals);
-                                current.FaceCounts[0] += 3;
+                                current.FaceCounts[0]++;
                             }
                         }
                         break;

@@ -16,8 +16,8 @@ void CSMain(uint3 groupId : SV_GroupID, uint3 threadId : SV_GroupThreadID)
 	uint i = (groupId.y * 64 + groupId.x) * 1024 + threadId.x;
 	float x = (float)i / 1000;
 
-	// 1 plus the sum of x^k / k! for k = 0 to 9, the terms built one from the other.
-	float result = 1;
+	// The sum of x^k / k! for k = 0 to 9, the terms built one from the other.
+	float result = 0;
 	float term = 1;
 	for (int k = 0; k < 10; k++)
 	{

@@ -46,7 +46,7 @@ namespace Tutorial
         }
         static float MacLaurin(float x)
         {
-            float res = 1;
+            float res = 0;
             for (int i = 0; i < 10; i++)
                 res += (float)(Math.Pow(x, i) / FACT(i));
             return res;
@@ -74,12 +74,12 @@ namespace Tutorial
             device.DeviceContextPointer.CopyResource(uavbuffer, staging);
             device.DeviceContextPointer.Flush();
 
-            timer.Stop();
-
-            // Mapping the staging buffer for reading waits until the copy has finished.
+            // Mapping the staging buffer for reading waits until the copy has finished, so the
+            // timer stops after the read.
             var mapped = device.DeviceContextPointer.Map(staging, 0, Map.Read, MapFlags.None);
             var data = mapped.ReadData1D<ResultData>(N);
             device.DeviceContextPointer.Unmap(staging, 0);
+            timer.Stop();
             int cstime = (int)timer.ElapsedMilliseconds;
             Console.WriteLine(string.Format("Compute Shader {0} ms", cstime));
         
@@ -94,9 +94,8 @@ namespace Tutorial
             timer.Stop();
             int cputime = (int)timer.ElapsedMilliseconds;
             Console.WriteLine(string.Format("CPU Time {0} ms", cputime));
-            // Integer division truncates the ratio, and a GPU time of 0 ms throws
-            // DivideByZeroException.
-            Console.WriteLine(string.Format("GPU is {0} times better",cputime/cstime));
+            // Integer division truncates the ratio; a GPU time under 1 ms counts as 1 ms.
+            Console.WriteLine(string.Format("GPU is {0} times better",cputime/Math.Max(cstime, 1)));
 
             Console.WriteLine(string.Format("TEST 1 CS: {0} CPU: {1} ",data[1000].FunctionResult,cpuresult[1000]));
             Console.WriteLine(string.Format("TEST 2 CS: {0} CPU: {1} ", data[2000].FunctionResult, cpuresult[2000]));

@@ -67,9 +67,7 @@ namespace ManagedDirectX.XNAMath
 			// Reads the shared storage, so it returns the latest value written through any alias.
 			get
 			{
-				float returnValue;
-				returnValue = _11;
-				return returnValue;
+				return _11;
 			}
 
 			set
@@ -89,9 +87,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _12;
-				return returnValue;
+				return _12;
 			}
 
 			set
@@ -109,9 +105,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _13;
-				return returnValue;
+				return _13;
 			}
 
 			set
@@ -129,9 +123,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _14;
-				return returnValue;
+				return _14;
 			}
 
 			set
@@ -149,9 +141,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _21;
-				return returnValue;
+				return _21;
 			}
 
 			set
@@ -169,9 +159,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _22;
-				return returnValue;
+				return _22;
 			}
 
 			set
@@ -189,9 +177,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _23;
-				return returnValue;
+				return _23;
 			}
 
 			set
@@ -209,9 +195,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _24;
-				return returnValue;
+				return _24;
 			}
 
 			set
@@ -229,9 +213,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _31;
-				return returnValue;
+				return _31;
 			}
 
 			set
@@ -249,9 +231,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _32;
-				return returnValue;
+				return _32;
 			}
 
 			set
@@ -269,9 +249,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _33;
-				return returnValue;
+				return _33;
 			}
 
 			set
@@ -289,9 +267,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _34;
-				return returnValue;
+				return _34;
 			}
 
 			set
@@ -309,9 +285,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _41;
-				return returnValue;
+				return _41;
 			}
 
 			set
@@ -329,9 +303,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _42;
-				return returnValue;
+				return _42;
 			}
 
 			set
@@ -349,9 +321,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _43;
-				return returnValue;
+				return _43;
 			}
 
 			set
@@ -369,9 +339,7 @@ namespace ManagedDirectX.XNAMath
 		{
 			get
 			{
-				float returnValue;
-				returnValue = _44;
-				return returnValue;
+				return _44;
 			}
 
 			set
@@ -395,11 +363,9 @@ namespace ManagedDirectX.XNAMath
 		public static Matrix operator * ( Matrix left, Matrix right )
 		{
 			// Both operands are passed by value, so neither caller's matrix is modified.
-			Matrix returnValue;
 			// Multiplication order follows the operands: left times right. Swapping them changes
 			// the result because matrix products do not commute.
-			returnValue = Matrix.Multiply(left,right);
-			return returnValue;
+			return Matrix.Multiply(left,right);
 		}
 
 		#endregion

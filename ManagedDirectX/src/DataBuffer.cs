@@ -52,26 +52,22 @@ namespace ManagedDirectX
 		/// </summary>
 		public unsafe T[] ReadData1D<T>(int width) where T : struct
 		{
-			T[] data = InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width);
-			return data;
+			return InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width);
 		}
 
 		public unsafe T[,] ReadData2D<T>(int width, int height) where T : struct
 		{
-			T[,] data = InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width, height);
-			return data;
+			return InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width, height);
 		}
 
 		public unsafe T[,,] ReadData3D<T>(int width, int height, int depth) where T : struct
 		{
-			T[,,] data = InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width, height, depth);
-			return data;
+			return InternalUtility.ToManagedMemCopy<T>(this.dataPointer, width, height, depth);
 		}
 
 		public unsafe T ReadData<T>() where T : struct
 		{
-			T data = InternalUtility.ToManagedMemCopy<T>(this.dataPointer);
-			return data;
+			return InternalUtility.ToManagedMemCopy<T>(this.dataPointer);
 		}
 
 		/// <summary>

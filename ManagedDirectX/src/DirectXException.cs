@@ -36,15 +36,9 @@ namespace ManagedDirectX
 		{
 			get
 			{
-				String error = null;
-				IntPtr intPtr;
-
 				sbyte* ptr = NativeMethods.DXGetErrorDescriptionA(this.code);
 
-				intPtr = new IntPtr(ptr);
-				error = Marshal.PtrToStringAnsi(intPtr);
-
-				return error;
+				return Marshal.PtrToStringAnsi(new IntPtr(ptr));
 			}
 		}
 

@@ -89,11 +89,7 @@ namespace ManagedDirectX
 		/// <returns>Returns the internal C++ object pointer.</returns>
 		public virtual unsafe IntPtr GetInternalPointer()
 		{
-			IntPtr internalPointer;
-
-			internalPointer = new IntPtr(IBaseDXPointer);
-
-			return internalPointer;
+			return new IntPtr(IBaseDXPointer);
 		}
 
 		#endregion

@@ -47,8 +47,7 @@ namespace ManagedDirectX
 		/// </summary>
 		public override string ToString()
 		{
-			string rectString = string.Format("Left:{0} Top:{1} Right:{2} Bottom:{3}", this.Left, this.Top, this.Right, this.Bottom);
-			return rectString;
+			return string.Format("Left:{0} Top:{1} Right:{2} Bottom:{3}", this.Left, this.Top, this.Right, this.Bottom);
 		}
 	}
 }

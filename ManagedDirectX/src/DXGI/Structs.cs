@@ -34,8 +34,7 @@ namespace ManagedDirectX.DXGI
 		/// </summary>
 		public override string ToString()
 		{
-			string Text = string.Format("H:{0} L:{1}", this.HighPart, this.LowPart);
-			return Text;
+			return string.Format("H:{0} L:{1}", this.HighPart, this.LowPart);
 		}
 	}
 

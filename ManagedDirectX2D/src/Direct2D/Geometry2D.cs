@@ -61,8 +61,8 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void Simplify(GeometrySimplificationOption simplificationOption, SimplifiedGeometrySink2D geometrySink)
 		{
-			// The 0 argument passes no world transform, so output stays in geometry space.
-			int hr = Module1.jy((ID2D1Geometry*)IBaseDXPointer, (D2D1_GEOMETRY_SIMPLIFICATION_OPTION)simplificationOption, 0, geometrySink.ph());
+			// The null argument passes no world transform, so output stays in geometry space.
+			int hr = GetInternalGeometry()->Simplify((D2D1_GEOMETRY_SIMPLIFICATION_OPTION)simplificationOption, null, geometrySink.ph());
 			if(hr != 0)
 				throw new DirectXException(hr);
 		}
@@ -71,8 +71,8 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void Tessellate(TessellationSink2D tessellationSink)
 		{
-			// The 0 argument passes no transform.
-			int hr = Module1.jx((ID2D1Geometry*)IBaseDXPointer, 0, tessellationSink.pj());
+			// The null argument passes no transform.
+			int hr = GetInternalGeometry()->Tessellate(null, tessellationSink.pj());
 			if(hr != 0)
 				throw new DirectXException(hr);
 		}
@@ -106,11 +106,11 @@ namespace ManagedDirectX.Direct2D
 			if(strokeStyle == null)
 			{
 				// The second null is the absent world transform.
-				hr = Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, null, null, geometrySink.ph());
+				hr = GetInternalGeometry()->Widen(strokeWidth, null, null, geometrySink.ph());
 			}
 			else
 			{
-				hr = Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, strokeStyle.pi(), null, geometrySink.ph());
+				hr = GetInternalGeometry()->Widen(strokeWidth, strokeStyle.pi(), null, geometrySink.ph());
 			}
 			// Any nonzero result, success codes included, becomes an exception.
 			if(hr != 0)
@@ -175,7 +175,7 @@ namespace ManagedDirectX.Direct2D
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, SimplifiedGeometrySink2D geometrySink)
 		{
 			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
-			ThrowOnFailure(Module1.jw((ID2D1Geometry*)IBaseDXPointer, strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, geometrySink.ph()));
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, geometrySink.ph()));
 		}
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
 		{

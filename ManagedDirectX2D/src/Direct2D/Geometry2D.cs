@@ -62,7 +62,7 @@ namespace ManagedDirectX.Direct2D
 		unsafe public void Simplify(GeometrySimplificationOption simplificationOption, SimplifiedGeometrySink2D geometrySink)
 		{
 			// The null argument passes no world transform, so output stays in geometry space.
-			int hr = GetInternalGeometry()->Simplify((D2D1_GEOMETRY_SIMPLIFICATION_OPTION)simplificationOption, null, geometrySink.ph());
+			int hr = GetInternalGeometry()->Simplify((D2D1_GEOMETRY_SIMPLIFICATION_OPTION)simplificationOption, null, geometrySink.GetInternalSimplifiedGeometrySink());
 			if(hr != 0)
 				throw new DirectXException(hr);
 		}
@@ -72,7 +72,7 @@ namespace ManagedDirectX.Direct2D
 		unsafe public void Tessellate(TessellationSink2D tessellationSink)
 		{
 			// The null argument passes no transform.
-			int hr = GetInternalGeometry()->Tessellate(null, tessellationSink.pj());
+			int hr = GetInternalGeometry()->Tessellate(null, tessellationSink.GetInternalTessellationSink());
 			if(hr != 0)
 				throw new DirectXException(hr);
 		}
@@ -102,15 +102,15 @@ namespace ManagedDirectX.Direct2D
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, SimplifiedGeometrySink2D geometrySink)
 		{
 			Int32 hr = 0;
-			// strokeStyle.pi() would throw on null, so that case is split out here.
+			// strokeStyle.GetInternalStrokeStyle() would throw on null, so that case is split out here.
 			if(strokeStyle == null)
 			{
 				// The second null is the absent world transform.
-				hr = GetInternalGeometry()->Widen(strokeWidth, null, null, geometrySink.ph());
+				hr = GetInternalGeometry()->Widen(strokeWidth, null, null, geometrySink.GetInternalSimplifiedGeometrySink());
 			}
 			else
 			{
-				hr = GetInternalGeometry()->Widen(strokeWidth, strokeStyle.pi(), null, geometrySink.ph());
+				hr = GetInternalGeometry()->Widen(strokeWidth, strokeStyle.GetInternalStrokeStyle(), null, geometrySink.GetInternalSimplifiedGeometrySink());
 			}
 			// Any nonzero result, success codes included, becomes an exception.
 			if(hr != 0)
@@ -170,17 +170,17 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
 		{
-			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), null, flatteningTolerance, geometrySink.ph()));
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), null, flatteningTolerance, geometrySink.GetInternalSimplifiedGeometrySink()));
 		}
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, SimplifiedGeometrySink2D geometrySink)
 		{
 			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
-			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, geometrySink.ph()));
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, geometrySink.GetInternalSimplifiedGeometrySink()));
 		}
 		unsafe public void Widen(float strokeWidth, StrokeStyle2D strokeStyle, Matrix3x2Float worldTransform, float flatteningTolerance, SimplifiedGeometrySink2D geometrySink)
 		{
 			D2D1_MATRIX_3X2_F transform = worldTransform.ToNative();
-			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, flatteningTolerance, geometrySink.ph()));
+			ThrowOnFailure(GetInternalGeometry()->Widen(strokeWidth, (ID2D1StrokeStyle*)PointerOf(strokeStyle), &transform, flatteningTolerance, geometrySink.GetInternalSimplifiedGeometrySink()));
 		}
 		/// <summary>
 		/// Internal constructor; subclasses pass their own geometry pointer types.

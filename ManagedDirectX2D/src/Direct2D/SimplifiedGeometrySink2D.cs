@@ -7,12 +7,9 @@ namespace ManagedDirectX.Direct2D
 	/// </summary>
 	public class SimplifiedGeometrySink2D : IBase2D
 	{
-		unsafe internal ID2D1SimplifiedGeometrySink* ph()
-		{
-			return (ID2D1SimplifiedGeometrySink*)IBaseDXPointer;
-		}
 		/// <summary>
-		/// The base stores the pointer as IUnknown; Geometry2D reads it back through ph().
+		/// The base stores the pointer as IUnknown; Geometry2D reads it back through
+		/// GetInternalSimplifiedGeometrySink().
 		/// </summary>
 		unsafe internal SimplifiedGeometrySink2D(ID2D1SimplifiedGeometrySink* pointer) : base((IUnknown*)pointer)
 		{

@@ -5,10 +5,6 @@ namespace ManagedDirectX.Direct2D
 	/// </summary>
 	public class StrokeStyle2D : Resource2D
 	{
-		unsafe internal ID2D1StrokeStyle* pi()
-		{
-			return (ID2D1StrokeStyle*)IBaseDXPointer;
-		}
 		/// <summary>
 		/// Internal constructor from a raw pointer.
 		/// </summary>

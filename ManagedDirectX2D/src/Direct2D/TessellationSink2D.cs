@@ -10,14 +10,10 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void Close()
 		{
-			ThrowOnFailure(pj()->Close());
-		}
-		unsafe internal ID2D1TessellationSink* pj()
-		{
-			return (ID2D1TessellationSink*)IBaseDXPointer;
+			ThrowOnFailure(GetInternalTessellationSink()->Close());
 		}
 		/// <summary>
-		/// Internal constructor; Tessellate reads the pointer back through pj().
+		/// Internal constructor; Tessellate reads the pointer back through GetInternalTessellationSink().
 		/// </summary>
 		unsafe internal TessellationSink2D(ID2D1TessellationSink* pointer) : base((IUnknown*)pointer)
 		{

@@ -20,7 +20,7 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void SetTextRenderingParams(DirectWrite.RenderingParams textRenderingParams)
 		{
-			((ID2D1DrawingStateBlock*)IBaseDXPointer)->SetTextRenderingParams((IDWriteRenderingParams*)PointerOf(textRenderingParams));
+			GetInternalDrawingStateBlock()->SetTextRenderingParams((IDWriteRenderingParams*)PointerOf(textRenderingParams));
 		}
 		/// <summary>
 		/// Internal constructor from a raw pointer.

@@ -10,7 +10,7 @@ namespace ManagedDirectX.Direct2D
 		/// </summary>
 		unsafe public void Close()
 		{
-			ThrowOnFailure(((ID2D1GeometrySink*)IBaseDXPointer)->Close());
+			ThrowOnFailure(GetInternalGeometrySink()->Close());
 		}
 		/// <summary>
 		/// Cast to the simplified sink type so the chain ends at SimplifiedGeometrySink2D.

@@ -12,7 +12,7 @@ namespace ManagedDirectX.Direct2D
 		{
 			TessellationSink2D returnValue;
 			ID2D1TessellationSink* sink = null;
-			ThrowOnFailure(((ID2D1Mesh*)IBaseDXPointer)->Open(&sink));
+			ThrowOnFailure(GetInternalMesh()->Open(&sink));
 			returnValue = new TessellationSink2D(sink);
 			return returnValue;
 		}

@@ -5,7 +5,7 @@ namespace ManagedDirectX.Direct2D
     /// </summary>
     public struct DrawingStateDescription
     {
-        private AntialiasMode _pAntialiasMode;
+        private AntialiasMode _antialiasMode;
         private TextAntialiasMode _textAntialiasMode;
         private uint _tag1;
         private uint _tag2;
@@ -13,8 +13,8 @@ namespace ManagedDirectX.Direct2D
 
         public AntialiasMode AntialiasMode
         {
-            get { return _pAntialiasMode; }
-            set { _pAntialiasMode = value; }
+            get { return _antialiasMode; }
+            set { _antialiasMode = value; }
         }
 
         public TextAntialiasMode TextAntialiasMode

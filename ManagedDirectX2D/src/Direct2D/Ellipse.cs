@@ -6,7 +6,7 @@ namespace ManagedDirectX.Direct2D
     public struct Ellipse
     {
         private Point2Float _point;
-        private float _radiustX;
+        private float _radiusX;
         private float _radiusY;
 
         public Point2Float Point
@@ -21,8 +21,8 @@ namespace ManagedDirectX.Direct2D
         /// </summary>
         public float RadiusX
         {
-            get { return _radiustX; }
-            set { _radiustX = value; }
+            get { return _radiusX; }
+            set { _radiusX = value; }
         }
 
         public float RadiusY

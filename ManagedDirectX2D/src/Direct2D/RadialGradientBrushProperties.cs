@@ -8,7 +8,7 @@ namespace ManagedDirectX.Direct2D
         private Point2Float _center;
         private Point2Float _gradientOriginOffset;
         private float _radiusX;
-        private float _radisuY;
+        private float _radiusY;
 
         public Point2Float Center
         {
@@ -37,8 +37,8 @@ namespace ManagedDirectX.Direct2D
 
         public float RadiusY
         {
-            get { return _radisuY; }
-            set { _radisuY = value; }
+            get { return _radiusY; }
+            set { _radiusY = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ManagedDirectX.DirectWrite
     /// </summary>
     public struct LineBreakpoint
     {
-        private byte _breakCondtionBefore;
+        private byte _breakConditionBefore;
         private byte _breakConditionAfter;
         private byte _isWhiteSpace;
         private byte _isSoftHyphen;
@@ -13,8 +13,8 @@ namespace ManagedDirectX.DirectWrite
 
         public byte BreakConditionBefore
         {
-            get { return _breakCondtionBefore; }
-            set { _breakCondtionBefore = value; }
+            get { return _breakConditionBefore; }
+            set { _breakConditionBefore = value; }
         }
 
         public byte BreakConditionAfter
@@ -46,7 +46,7 @@ namespace ManagedDirectX.DirectWrite
         /// </summary>
         public void SetToDefault()
         {
-            _breakCondtionBefore = 2;
+            _breakConditionBefore = 2;
             _breakConditionAfter = 2;
             _isWhiteSpace = 1;
             _isSoftHyphen = 1;

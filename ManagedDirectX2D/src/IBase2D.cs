@@ -39,7 +39,7 @@ namespace ManagedDirectX
         /// </summary>
         public unsafe bool IsValid
         {
-            get { return (this.IBaseDXPointer != null ? true : false); }
+            get { return this.IBaseDXPointer != null; }
         }
 
         /// <summary>
@@ -48,8 +48,7 @@ namespace ManagedDirectX
         public unsafe IntPtr GetInternalPointer()
         {
             IntPtr baseResult;
-            IntPtr result = new IntPtr(this.IBaseDXPointer);
-            baseResult = result;
+            baseResult = new IntPtr(this.IBaseDXPointer);
             return baseResult;
         }
 

@@ -34,7 +34,7 @@ namespace ManagedDirectX
 		{
 			IntPtr pvalue = Marshal.StringToHGlobalUni(value);
 
-			global::Module1.wcscpy_s(charArray, (uint)count, (char*)pvalue.ToPointer());
+			global::CRuntime.wcscpy_s(charArray, (uint)count, (char*)pvalue.ToPointer());
 
 			Marshal.FreeHGlobal(pvalue);
 		}
@@ -47,7 +47,7 @@ namespace ManagedDirectX
 		{
 			IntPtr pvalue = Marshal.StringToHGlobalAnsi(value);
 
-			global::Module1.strcpy_s(charArray, (uint)count, (sbyte*)pvalue.ToPointer());
+			global::CRuntime.strcpy_s(charArray, (uint)count, (sbyte*)pvalue.ToPointer());
 
 			Marshal.FreeHGlobal(pvalue);
 		}

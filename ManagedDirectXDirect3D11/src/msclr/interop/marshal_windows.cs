@@ -18,8 +18,8 @@ namespace msclr.interop
 			while (((sbyte*)ansi)[size] != 0)
 				size++;
 			size++;
-			_ptr = (sbyte*)global::Module1.malloc((uint)size);
-			global::Module1.strcpy_s(_ptr, (uint)size, (sbyte*)ansi);
+			_ptr = (sbyte*)global::CRuntime.malloc((uint)size);
+			global::CRuntime.strcpy_s(_ptr, (uint)size, (sbyte*)ansi);
 			Marshal.FreeHGlobal(ansi);
 			*_to_object = _ptr;
 		}
@@ -33,7 +33,7 @@ namespace msclr.interop
 		{
 			// The null check keeps free from being called when nothing was allocated, or twice.
 			if (_ptr != null)
-				global::Module1.free((void*)_ptr);
+				global::CRuntime.free((void*)_ptr);
 			_ptr = null;
 		}
 

@@ -2,7 +2,7 @@
 /// The C runtime calls that this part makes (string copies, malloc and free), forwarded to the
 /// stand-in's msvcrt.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe class CRuntime
 {
 	/// <summary>
 	/// Copies the string and its terminator; a buffer too small throws DirectXException (the core

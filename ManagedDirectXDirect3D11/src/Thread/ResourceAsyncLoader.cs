@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
-using ManagedDirectX.Direct3D11;
 using ManagedDirectX.Direct3D11.Resource11;
 
 namespace ManagedDirectX.Direct3D11.Thread

@@ -51,11 +51,10 @@ namespace ManagedDirectX.Direct3D11
 
 		public void IASetVertexBuffers(Resource11.Buffer[] buffer, int[] stride)
 		{
-			int[] r = null;
 			// A fresh array is zero-filled, so every buffer gets offset 0; its length follows
 			// stride, so both arrays must match the buffer count.
-			r = new int[stride.Length];
-			IASetVertexBuffers(buffer, 0, stride, r);
+			int[] offset = new int[stride.Length];
+			IASetVertexBuffers(buffer, 0, stride, offset);
 		}
 
 		public void IASetVertexBuffers(Resource11.Buffer buffer, int stride, int offset)

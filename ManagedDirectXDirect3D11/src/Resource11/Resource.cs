@@ -22,10 +22,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 		/// </summary>
 		public static int CalcSubresource(int mipSlice, int arraySlice, int mipLevels)
 		{
-			int r = 0;
-			int c = (int)D3D11CalcSubresource((uint)mipSlice, (uint)arraySlice, (uint)mipLevels);
-			r = c;
-			return r;
+			return (int)D3D11CalcSubresource((uint)mipSlice, (uint)arraySlice, (uint)mipLevels);
 		}
 
 		public unsafe void FilterTexture(DeviceContext deviceContext, int sourceLevel, Direct3DX11.FilterFlag mipFilter)

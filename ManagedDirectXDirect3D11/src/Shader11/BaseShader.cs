@@ -22,56 +22,36 @@ namespace ManagedDirectX.Direct3D11.Shader11
 		/// </summary>
 		public static byte[] CompileShader(string code, string functionName, string profile, HLSLFlags flags)
 		{
-			byte[] r = null;
-			byte[] c = CompileShader(code, (ShaderMacro[])null, (IncludeBase)null, functionName, profile, flags);
-			r = c;
-			return r;
+			return CompileShader(code, null, null, functionName, profile, flags);
 		}
 
 		public static byte[] CompileShader(string code, ShaderMacro[] defines, string functionName, string profile, HLSLFlags flags)
 		{
-			byte[] r = null;
-			byte[] c = CompileShader(code, defines, (IncludeBase)null, functionName, profile, flags);
-			r = c;
-			return r;
+			return CompileShader(code, defines, null, functionName, profile, flags);
 		}
 
 		public static byte[] CompileShaderFromFile(string filename, string functionName, string profile, HLSLFlags flags)
 		{
-			byte[] r = null;
-			byte[] c = CompileShaderFromFile(filename, (ShaderMacro[])null, (IncludeBase)null, functionName, profile, flags);
-			r = c;
-			return r;
+			return CompileShaderFromFile(filename, null, null, functionName, profile, flags);
 		}
 
 		public static byte[] CompileShaderFromFile(string filename, ShaderMacro[] defines, string functionName, string profile, HLSLFlags flags)
 		{
-			byte[] r = null;
-			byte[] c = CompileShaderFromFile(filename, defines, (IncludeBase)null, functionName, profile, flags);
-			r = c;
-			return r;
+			return CompileShaderFromFile(filename, defines, null, functionName, profile, flags);
 		}
 
 		public static byte[] CompileShaderFromFile(string filename, ShaderMacro[] defines, IncludeBase include, string functionName, string profile, HLSLFlags flags)
 		{
-			byte[] r = null;
-			string s = null;
 			// The whole file is read as text before compiling, so a missing file throws from
 			// File.ReadAllText before any native call.
-			string c = File.ReadAllText(filename);
-			s = c;
-			byte[] f = CompileShader(s, defines, include, functionName, profile, flags);
-			r = f;
-			return r;
+			string code = File.ReadAllText(filename);
+			return CompileShader(code, defines, include, functionName, profile, flags);
 		}
 
 		public static string DisassembleShader(byte[] shader, [MarshalAsAttribute(UnmanagedType.U1)]bool enableColorCode)
 		{
-			string r = null;
 			// An empty comment string is passed to the full overload.
-			string c = DisassembleShader(shader, enableColorCode, "");
-			r = c;
-			return r;
+			return DisassembleShader(shader, enableColorCode, "");
 		}
 	}
 }

@@ -21,10 +21,7 @@ namespace ManagedDirectX.Direct3D11.Shader11
 
 		public unsafe IntPtr GetPointer()
 		{
-			IntPtr r = default(IntPtr);
-			IntPtr c = new IntPtr((void*)IncludePointer);
-			r = c;
-			return r;
+			return new IntPtr((void*)IncludePointer);
 		}
 
 		/// <summary>

@@ -76,8 +76,7 @@ namespace ManagedDirectX.Direct3D11.Thread
 		{
 			get
 			{ 
-				Resource11.Resource r = texture;
-				return r;
+				return texture;
 			}
 		}
 	}

@@ -25,10 +25,10 @@ namespace ManagedDirectX.Direct3D11
 			featureLevels[4] = FeatureLevel.Level_9_2;
 			featureLevels[5] = FeatureLevel.Level_9_1;
 
-			FeatureLevel importantFeatureLevel;
+			FeatureLevel featureLevel;
 			// A null adapter lets the runtime choose the default adapter. The level actually
-			// chosen is returned in importantFeatureLevel and dropped here.
-			Device device = CreateDevice(null, driverType, flags, featureLevels, out importantFeatureLevel, out deviceContext);
+			// chosen is returned in featureLevel and dropped here.
+			Device device = CreateDevice(null, driverType, flags, featureLevels, out featureLevel, out deviceContext);
 
 			return device;
 		}
@@ -47,9 +47,9 @@ namespace ManagedDirectX.Direct3D11
 			featureLevels[4] = FeatureLevel.Level_9_2;
 			featureLevels[5] = FeatureLevel.Level_9_1;
 
-			FeatureLevel importantFeatureLevel;
+			FeatureLevel featureLevel;
 
-			Device device = CreateDeviceAndSwapChain(null, driverType, 0, description, out swapChain, featureLevels, out importantFeatureLevel, out deviceContext);
+			Device device = CreateDeviceAndSwapChain(null, driverType, 0, description, out swapChain, featureLevels, out featureLevel, out deviceContext);
 
 			return device;
 		}
@@ -68,9 +68,9 @@ namespace ManagedDirectX.Direct3D11
 			featureLevels[4] = FeatureLevel.Level_9_2;
 			featureLevels[5] = FeatureLevel.Level_9_1;
 
-			FeatureLevel importantFeatureLevel;
+			FeatureLevel featureLevel;
 
-			Device device = CreateDeviceAndSwapChain(adapter, driverType, 0, description, out swapChain, featureLevels, out importantFeatureLevel, out deviceContext);
+			Device device = CreateDeviceAndSwapChain(adapter, driverType, 0, description, out swapChain, featureLevels, out featureLevel, out deviceContext);
 
 			return device;
 		}
@@ -90,8 +90,8 @@ namespace ManagedDirectX.Direct3D11
 			featureLevels[4] = FeatureLevel.Level_9_2;
 			featureLevels[5] = FeatureLevel.Level_9_1;
 
-			FeatureLevel importantFeatureLevel;
-			Device device = CreateDeviceAndSwapChain(null, driverType, flags, description, out swapChain, featureLevels, out importantFeatureLevel, out deviceContext);
+			FeatureLevel featureLevel;
+			Device device = CreateDeviceAndSwapChain(null, driverType, flags, description, out swapChain, featureLevels, out featureLevel, out deviceContext);
 
 			return device;
 		}

@@ -25,22 +25,22 @@ namespace ManagedDirectX.Direct3D11
 		{
 			// A null class instance array binds the shader with no class instances; the same
 			// applies to the other SetShader shortcuts.
-			CSSetShader(shader, (Shader11.ClassInstance[])null);
+			CSSetShader(shader, null);
 		}
 
 		public void DSSetShader(Shader11.DomainShader shader)
 		{
-			DSSetShader(shader, (Shader11.ClassInstance[])null);
+			DSSetShader(shader, null);
 		}
 
 		public void GSSetShader(Shader11.GeometryShader shader)
 		{
-			GSSetShader(shader, (Shader11.ClassInstance[])null);
+			GSSetShader(shader, null);
 		}
 
 		public void HSSetShader(Shader11.HullShader shader)
 		{
-			HSSetShader(shader, (Shader11.ClassInstance[])null);
+			HSSetShader(shader, null);
 		}
 
 		public void IASetVertexBuffers(Resource11.Buffer[] buffer, int[] stride, int[] offset)
@@ -82,22 +82,22 @@ namespace ManagedDirectX.Direct3D11
 		public void OMSetRenderTargets(Resource11.RenderTargetView[] renderTargetView)
 		{
 			// Binds render targets with no depth-stencil view.
-			OMSetRenderTargets(renderTargetView, (Resource11.DepthStencilView)null);
+			OMSetRenderTargets(renderTargetView, null);
 		}
 
 		public void OMSetRenderTargets(Resource11.RenderTargetView renderTargetView)
 		{
-			OMSetRenderTargets(renderTargetView, (Resource11.DepthStencilView)null);
+			OMSetRenderTargets(renderTargetView, null);
 		}
 
 		public void PSSetShader(Shader11.PixelShader shader)
 		{
-			PSSetShader(shader, (Shader11.ClassInstance[])null);
+			PSSetShader(shader, null);
 		}
 
 		public void VSSetShader(Shader11.VertexShader shader)
 		{
-			VSSetShader(shader, (Shader11.ClassInstance[])null);
+			VSSetShader(shader, null);
 		}
 	}
 }

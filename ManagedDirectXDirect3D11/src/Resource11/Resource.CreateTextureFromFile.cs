@@ -13,11 +13,11 @@ namespace ManagedDirectX.Direct3D11.Resource11
 		{
 			ResourceContainer* container = (ResourceContainer*)global::msvcrt.malloc((uint)sizeof(ResourceContainer));
 			container->result = 0;
-			container->container = null;
+			container->resource = null;
 			int r;
 			fixed (char* file = fileName)
 			{
-				r = d3dx11.D3DX11CreateTextureFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->container, &container->result);
+				r = d3dx11.D3DX11CreateTextureFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->resource, &container->result);
 			}
 			if (r != 0)
 			{

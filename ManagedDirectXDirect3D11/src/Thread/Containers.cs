@@ -10,7 +10,7 @@ namespace ManagedDirectX.Direct3D11.Thread
 	internal unsafe struct ResourceContainer
 	{
 		internal int result;
-		internal ID3D11Resource* container;
+		internal ID3D11Resource* resource;
 	}
 
 	/// <summary>

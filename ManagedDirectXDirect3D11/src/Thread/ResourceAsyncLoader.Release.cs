@@ -10,9 +10,9 @@ namespace ManagedDirectX.Direct3D11.Thread
 		{
 			if (container != null)
 			{
-				if (container->container != null)
+				if (container->resource != null)
 				{
-					((IUnknown*)container->container)->Release();
+					((IUnknown*)container->resource)->Release();
 				}
 				delete((void*)container);
 				container = null;

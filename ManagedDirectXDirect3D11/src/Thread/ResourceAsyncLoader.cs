@@ -46,9 +46,9 @@ namespace ManagedDirectX.Direct3D11.Thread
 				// Process returns false and the caller polls again.
 				if(container->result == 0)
 				{
-					if(container->container != null)
+					if(container->resource != null)
 					{
-						texture = new Resource11.Resource(container->container);
+						texture = new Resource11.Resource(container->resource);
 						// The container is freed as soon as the resource is taken out of it.
 						delete((void*)container);
 						container = null;

@@ -76,7 +76,7 @@ namespace ManagedDirectX.Direct3D11.Effect11
 	{
 		bool inline;
 		byte[] byteCode;
-		string sODecalaration;
+		string sODeclaration;
 		int numInputSignatureEntries;
 		int numOutputSignatureEntries;
 
@@ -109,11 +109,11 @@ namespace ManagedDirectX.Direct3D11.Effect11
 		{
 			get
 			{
-				string value = sODecalaration;
+				string value = sODeclaration;
 
 				return value;
 			}
-			set { sODecalaration = value; }
+			set { sODeclaration = value; }
 		}
 
 		public int NumInputSignatureEntries

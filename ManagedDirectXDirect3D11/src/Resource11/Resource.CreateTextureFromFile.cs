@@ -11,7 +11,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 		/// </summary>
 		public static unsafe ResourceAsyncLoader CreateTextureFromFile(Device device, string fileName, ThreadPump pump)
 		{
-			ResourceContainer* container = (ResourceContainer*)global::msvcrt.malloc((uint)sizeof(ResourceContainer));
+			ResourceContainer* container = (ResourceContainer*)global::CRuntime.malloc((uint)sizeof(ResourceContainer));
 			container->result = 0;
 			container->resource = null;
 			int r;
@@ -21,7 +21,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 			}
 			if (r != 0)
 			{
-				global::msvcrt.free(container);
+				global::CRuntime.free(container);
 				throw new DirectXException(r);
 			}
 			return new ResourceAsyncLoader(container);

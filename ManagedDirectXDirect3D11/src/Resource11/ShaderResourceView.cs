@@ -44,7 +44,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 		/// </summary>
 		public static unsafe ShaderResourceViewAsyncLoader CreateShaderResourceViewFromFile(Device device, string fileName, ThreadPump pump)
 		{
-			ShaderResourceContainer* container = (ShaderResourceContainer*)global::msvcrt.malloc((uint)sizeof(ShaderResourceContainer));
+			ShaderResourceContainer* container = (ShaderResourceContainer*)global::CRuntime.malloc((uint)sizeof(ShaderResourceContainer));
 			container->hr = 0;
 			container->resourceView = null;
 			int r;
@@ -54,7 +54,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 			}
 			if (r != 0)
 			{
-				global::msvcrt.free(container);
+				global::CRuntime.free(container);
 				throw new DirectXException(r);
 			}
 			return new ShaderResourceViewAsyncLoader(container);

@@ -27,7 +27,7 @@ namespace ManagedDirectX.Direct3D11.Shader11
 			{
 				return HResult.E_FAIL;
 			}
-			byte* copy = (byte*)global::msvcrt.malloc((uint)returnValue.Length + 1);
+			byte* copy = (byte*)global::CRuntime.malloc((uint)returnValue.Length + 1);
 			Marshal.Copy(returnValue, 0, new IntPtr(copy), returnValue.Length);
 			copy[returnValue.Length] = 0;
 			*data = copy;
@@ -38,7 +38,7 @@ namespace ManagedDirectX.Direct3D11.Shader11
 		public override int Close(void* data)
 		{
 			include.Close(InternalUtility.PointerToStringA(data));
-			global::msvcrt.free(data);
+			global::CRuntime.free(data);
 			return 0;
 		}
 	}

@@ -24,7 +24,7 @@ namespace ManagedDirectX.Direct3D11.Thread
 		/// </summary>
 		static unsafe void delete(void* pointer)
 		{
-			global::msvcrt.free(pointer);
+			global::CRuntime.free(pointer);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace ManagedDirectX.Direct3D11.Thread
 		/// </summary>
 		static unsafe void delete(ShaderResourceContainer* pointer)
 		{
-			global::msvcrt.free(pointer);
+			global::CRuntime.free(pointer);
 		}
 	}
 }

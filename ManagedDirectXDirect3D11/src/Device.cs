@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using ManagedDirectX.Direct3D;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Common;
 using static d3dx11;

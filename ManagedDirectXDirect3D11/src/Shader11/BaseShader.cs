@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
 using ManagedDirectX.Direct3D11;
-using ManagedDirectX.Direct3D;
 
 namespace ManagedDirectX.Direct3D11.Shader11
 {

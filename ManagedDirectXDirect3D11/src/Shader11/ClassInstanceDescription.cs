@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
-using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
 
 namespace ManagedDirectX.Direct3D11.Shader11

@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
-using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
 
 namespace ManagedDirectX.Direct3D11.Shader11

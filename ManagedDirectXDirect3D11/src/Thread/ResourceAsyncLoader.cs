@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.InteropServices;
 using ManagedDirectX.DXGI;
-using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
 using ManagedDirectX.Direct3D11.Resource11;
 

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ManagedDirectX.DXGI;
-using ManagedDirectX.Direct3D;
 using ManagedDirectX.Direct3D11;
 using ManagedDirectX.Direct3D11.Resource11;
 

@@ -1,3 +1,0 @@
-namespace ManagedDirectX.Direct3D
-{
-}

@@ -17,8 +17,7 @@ namespace ManagedDirectX.Direct3D11.Effect11
 		/// </summary>
 		public unsafe ID3DX11EffectBlendVariable* AsBlend()
 		{
-			ID3DX11EffectBlendVariable* p = (ID3DX11EffectBlendVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectBlendVariable*)this.EffectVariablePointer;
 		}
 
 		/// <summary>
@@ -44,86 +43,72 @@ namespace ManagedDirectX.Direct3D11.Effect11
 		{
 			// Like the other As* methods, this is a plain pointer reinterpretation with no type
 			// validation.
-			ID3DX11EffectClassInstanceVariable* p = (ID3DX11EffectClassInstanceVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectClassInstanceVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectConstantBuffer* AsConstantBuffer()
 		{
-			ID3DX11EffectConstantBuffer* p = (ID3DX11EffectConstantBuffer*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectConstantBuffer*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectDepthStencilVariable* AsDepthStencil()
 		{
-			ID3DX11EffectDepthStencilVariable* p = (ID3DX11EffectDepthStencilVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectDepthStencilVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectDepthStencilViewVariable* AsDepthStencilView()
 		{
-			ID3DX11EffectDepthStencilViewVariable* p = (ID3DX11EffectDepthStencilViewVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectDepthStencilViewVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectInterfaceVariable* AsInterface()
 		{
-			ID3DX11EffectInterfaceVariable* p = (ID3DX11EffectInterfaceVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectInterfaceVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectRasterizerVariable* AsRasterizer()
 		{
-			ID3DX11EffectRasterizerVariable* p = (ID3DX11EffectRasterizerVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectRasterizerVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectRenderTargetViewVariable* AsRenderTargetView()
 		{
-			ID3DX11EffectRenderTargetViewVariable* p = (ID3DX11EffectRenderTargetViewVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectRenderTargetViewVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectSamplerVariable* AsSampler()
 		{
-			ID3DX11EffectSamplerVariable* p = (ID3DX11EffectSamplerVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectSamplerVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectScalarVariable* AsScalar()
 		{
-			ID3DX11EffectScalarVariable* p = (ID3DX11EffectScalarVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectScalarVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectShaderResourceVariable* AsShaderResource()
 		{
-			ID3DX11EffectShaderResourceVariable* p = (ID3DX11EffectShaderResourceVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectShaderResourceVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectShaderVariable* AsShader()
 		{
-			ID3DX11EffectShaderVariable* p = (ID3DX11EffectShaderVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectShaderVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectStringVariable* AsString()
 		{
-			ID3DX11EffectStringVariable* p = (ID3DX11EffectStringVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectStringVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectUnorderedAccessViewVariable* AsUnorderedAccessView()
 		{
-			ID3DX11EffectUnorderedAccessViewVariable* p = (ID3DX11EffectUnorderedAccessViewVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectUnorderedAccessViewVariable*)this.EffectVariablePointer;
 		}
 
 		public unsafe ID3DX11EffectVectorVariable* AsVector()
 		{
-			ID3DX11EffectVectorVariable* p = (ID3DX11EffectVectorVariable*)this.EffectVariablePointer;
-			return p;
+			return (ID3DX11EffectVectorVariable*)this.EffectVariablePointer;
 		}
 	}
 

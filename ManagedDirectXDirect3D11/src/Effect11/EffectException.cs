@@ -33,8 +33,7 @@ namespace ManagedDirectX.Direct3D11.Effect11
         {
             // The compile text comes first so it is read before the generic HRESULT description. A
             // null message adds only a leading space.
-            string theMessage = CompileMessage + " " + base.ToString();
-            return theMessage;
+            return CompileMessage + " " + base.ToString();
         }
     }
 }

@@ -7,14 +7,14 @@ namespace D3D11Helper
 {
     public partial class DeviceManager
     {
-        private void CreateWindowedDevice(IntPtr handle, int width, int heigth, bool debugMode)
+        private void CreateWindowedDevice(IntPtr handle, int width, int height, bool debugMode)
         {
-            CreateDevice(handle, width, heigth, true, debugMode);
+            CreateDevice(handle, width, height, true, debugMode);
         }
 
-        private void CreateFullScreenDevice(IntPtr handle, int width, int heigth, bool debugMode)
+        private void CreateFullScreenDevice(IntPtr handle, int width, int height, bool debugMode)
         {
-            CreateDevice(handle, width, heigth, false, debugMode);
+            CreateDevice(handle, width, height, false, debugMode);
         }
 
         /// <summary>
@@ -22,11 +22,11 @@ namespace D3D11Helper
         /// back buffer of width x height, windowed or full screen, used as a render target, one
         /// sample. The debug layer is asked for in debug mode.
         /// </summary>
-        private void CreateDevice(IntPtr handle, int width, int heigth, bool windowed, bool debugMode)
+        private void CreateDevice(IntPtr handle, int width, int height, bool windowed, bool debugMode)
         {
             SwapChainDescription description = new SwapChainDescription();
             description.BufferCount = 1;
-            description.BufferDescription = new ModeDescription(width, heigth, new Rational(60, 1), Format.R8G8B8A8_UNORM);
+            description.BufferDescription = new ModeDescription(width, height, new Rational(60, 1), Format.R8G8B8A8_UNORM);
             description.BufferUsage = Usage.RenderTargetOutput;
             description.OutputWindow = handle;
             description.SampleDescription = new SampleDescription(1, 0);

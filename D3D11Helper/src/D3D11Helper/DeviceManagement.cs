@@ -95,21 +95,21 @@ namespace D3D11Helper
         /// </summary>
         public DeviceManager()
         {
-            DeviceContext defaultDecice;
-            DevicePointer = Device.CreateDevice(DriverType.Hardware, CreateDeviceFlag.SingleThreaded, out defaultDecice);
-            DeviceContextPointer = defaultDecice;
+            DeviceContext context;
+            DevicePointer = Device.CreateDevice(DriverType.Hardware, CreateDeviceFlag.SingleThreaded, out context);
+            DeviceContextPointer = context;
         }
 
-        public DeviceManager(IntPtr handle, int width, int heigth, bool windowed, bool debugMode)
+        public DeviceManager(IntPtr handle, int width, int height, bool windowed, bool debugMode)
         {
             if (windowed)
-                CreateWindowedDevice(handle, width, heigth, debugMode);
+                CreateWindowedDevice(handle, width, height, debugMode);
             else
-                CreateFullScreenDevice(handle, width, heigth, debugMode);
+                CreateFullScreenDevice(handle, width, height, debugMode);
 
             // The views must exist before SetTargets binds them, so this order is required.
-            CreateTargetView(width, heigth);
-            SetTargets(width, heigth);
+            CreateTargetView(width, height);
+            SetTargets(width, height);
 
             DepthStencilDescription depthStencil = new DepthStencilDescription();
             depthStencil.DepthEnable = true;
@@ -159,8 +159,8 @@ namespace D3D11Helper
             DeviceContextPointer.PSSetSamplers(new SamplerState[1] { SamplerState });
         }
 
-        public DeviceManager(IntPtr handle, int width, int heigth)
-        :this(handle, width, heigth, true, false)
+        public DeviceManager(IntPtr handle, int width, int height)
+        :this(handle, width, height, true, false)
         {
         }
 
@@ -233,11 +233,11 @@ namespace D3D11Helper
             DepthStencilPointer = CreateDepthStencil(width, height);
         }
 
-        private DepthStencilView CreateDepthStencil(int width, int heigth)
+        private DepthStencilView CreateDepthStencil(int width, int height)
         {
             Texture2DDescription desc = new Texture2DDescription();
             desc.Width = width;
-            desc.Height = heigth;
+            desc.Height = height;
             desc.MipLevels = 1;
             desc.ArraySize = 1;
             // D32_Float has no stencil bits, so a stencil clear from ClearDepth has nothing to act
@@ -264,10 +264,10 @@ namespace D3D11Helper
             return target;
         }
 
-        private void SetTargets(int width, int heigth)
+        private void SetTargets(int width, int height)
         {
             DeviceContextPointer.OMSetRenderTargets(RenderTargetPointer, DepthStencilPointer);
-            DeviceContextPointer.RSSetViewports(width, heigth);
+            DeviceContextPointer.RSSetViewports(width, height);
         }
 
         /// <summary>

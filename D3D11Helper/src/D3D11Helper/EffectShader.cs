@@ -82,7 +82,7 @@ namespace D3D11Helper
         {
             // A raw value of 0 selects shader model 4, and any other value selects 5. A vertex
             // stage with value 0 compiles as vs_4_0.
-            string version = (int)number == 0 ? "4" : "5";
+            string version = number == VersionNumber.Version4 ? "4" : "5";
 
             switch (type)
             {

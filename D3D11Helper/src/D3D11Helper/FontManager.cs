@@ -10,7 +10,7 @@ namespace D3D11Helper
     /// </summary>
     public class FontManager
     {
-        private const int glyphSize = 256;
+        private const int sheetSize = 256;
         private InputLayout layout;
         private ShaderResourceView fontTexture;
         private int textLength;
@@ -240,15 +240,15 @@ namespace D3D11Helper
                 // Maps pixels to clip space with y flipped. With x=100 and width=800, that is
                 // 100/800*2-1 = -0.75. Dividing by 256 turns sheet pixels into UV, so u=22 becomes
                 // about 0.086.
-                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, u / 256, v / 256);
+                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, u / sheetSize, v / sheetSize);
                 i2++;
-                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + u1) / 256, v / 256);
+                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + u1) / sheetSize, v / sheetSize);
                 i2++;
                 // Bottom corners sit v1 pixels below y. Corners run top-left, top-right,
                 // bottom-right, bottom-left, matching the index pattern.
-                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, (u + u1) / 256, (v + v1) / 256);
+                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, (u + u1) / sheetSize, (v + v1) / sheetSize);
                 i2++;
-                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, u / 256, (v + v1) / 256);
+                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, u / sheetSize, (v + v1) / sheetSize);
                 i2++;
                 offsetX += u1;
 

@@ -227,7 +227,7 @@ namespace D3D11Helper
             // newlines are not handled.
             for (int i = 0; i < textLength; i++)
             {
-                int character = (int)text[i];
+                int character = text[i];
                 // Codes 32 to 126 have entries; any other character takes the space's.
                 if (character < 32 || character > 126)
                     character = 32;

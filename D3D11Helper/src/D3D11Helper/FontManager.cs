@@ -222,7 +222,7 @@ namespace D3D11Helper
             // Draw reads this count, so it must match the number of quads written below.
             textLength = System.Math.Min(text.Length, 200);
             float offsetX = 0;
-            int i2 = 0;
+            int corner = 0;
             // Glyphs are laid out on one line. Each one advances the pen by its own width, and
             // newlines are not handled.
             for (int i = 0; i < textLength; i++)
@@ -240,16 +240,16 @@ namespace D3D11Helper
                 // Maps pixels to clip space with y flipped. With x=100 and width=800, that is
                 // 100/800*2-1 = -0.75. Dividing by 256 turns sheet pixels into UV, so u=22 becomes
                 // about 0.086.
-                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, u / sheetSize, v / sheetSize);
-                i2++;
-                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + u1) / sheetSize, v / sheetSize);
-                i2++;
+                currentDesc[corner] = new Vector((x + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, u / sheetSize, v / sheetSize);
+                corner++;
+                currentDesc[corner] = new Vector((x + u1 + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + u1) / sheetSize, v / sheetSize);
+                corner++;
                 // Bottom corners sit v1 pixels below y. Corners run top-left, top-right,
                 // bottom-right, bottom-left, matching the index pattern.
-                currentDesc[i2] = new Vector((x + u1 + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, (u + u1) / sheetSize, (v + v1) / sheetSize);
-                i2++;
-                currentDesc[i2] = new Vector((x + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, u / sheetSize, (v + v1) / sheetSize);
-                i2++;
+                currentDesc[corner] = new Vector((x + u1 + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, (u + u1) / sheetSize, (v + v1) / sheetSize);
+                corner++;
+                currentDesc[corner] = new Vector((x + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, u / sheetSize, (v + v1) / sheetSize);
+                corner++;
                 offsetX += u1;
 
             }

@@ -53,29 +53,29 @@ namespace D3D11Helper
         public static Object3D Create<VertexType>(VertexType[] vertices,short[] indices,InputElementDescription[] desc, EffectShader effect, DeviceManager device) where VertexType:struct
         {
             Object3D obj = new Object3D();
-            BufferDescription desci = new BufferDescription();            
+            BufferDescription bufferDesc = new BufferDescription();            
             SubResourceData data;
-            desci.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
+            bufferDesc.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
             obj.VertexStride = Marshal.SizeOf(typeof(VertexType));
             // For example, 100 vertices of a 32-byte struct need 3200 bytes.
-            desci.ByteWidth = obj.VertexStride * vertices.Length;
-            desci.BindFlags = BindingFlag.VertexBuffer;
-            desci.CPUAccessFlags = 0;
-            desci.MiscFlags = 0;
+            bufferDesc.ByteWidth = obj.VertexStride * vertices.Length;
+            bufferDesc.BindFlags = BindingFlag.VertexBuffer;
+            bufferDesc.CPUAccessFlags = 0;
+            bufferDesc.MiscFlags = 0;
             data = new SubResourceData();
             data.SystemMemory = vertices.ArrayToByte();
-            obj.VertexBuffer = device.DevicePointer.CreateBuffer(desci, data);
+            obj.VertexBuffer = device.DevicePointer.CreateBuffer(bufferDesc, data);
 
-            desci.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
+            bufferDesc.Usage = ManagedDirectX.Direct3D11.Resource11.Usage.Default;
             // Indices are stored as 16-bit values, which is why SetBuffer binds the index buffer
             // as R16_UInt. Changing the index type means changing both places.
-            desci.ByteWidth = sizeof(short) * indices.Length;
-            desci.BindFlags = BindingFlag.IndexBuffer;
-            desci.CPUAccessFlags = 0;
-            desci.MiscFlags = 0;
+            bufferDesc.ByteWidth = sizeof(short) * indices.Length;
+            bufferDesc.BindFlags = BindingFlag.IndexBuffer;
+            bufferDesc.CPUAccessFlags = 0;
+            bufferDesc.MiscFlags = 0;
             data = new SubResourceData();
             data.SystemMemory = indices.ArrayToByte();
-            obj.IndexBuffer = device.DevicePointer.CreateBuffer(desci, data);
+            obj.IndexBuffer = device.DevicePointer.CreateBuffer(bufferDesc, data);
             obj.Layout = device.DevicePointer.CreateInputLayout(desc, effect.VertexShaderBuffer);            
             // Integer division, so a count that is not a multiple of 3 drops the leftover indices.
             obj.FaceCount = indices.Length/ 3;

@@ -140,10 +140,10 @@ namespace D3D11Helper
             // and its first material's texture. Only the texture's file name is kept, joined to the
             // OBJ's folder.
             var materials = wavefrontobjs.Select(w => new Material3D(w.FaceCounts.First() * 3, directory + "\\" + Path.GetFileName(w.MeshMaterial.First().TextureName), manager)).ToArray();
-            var models = wavefrontobjs.First();
+            var model = wavefrontobjs.First();
             // Models are merged in array order, which keeps them lined up with the material order.
             for (int i = 1; i < wavefrontobjs.Length; i++)
-                models += wavefrontobjs[i];
+                model += wavefrontobjs[i];
 
             // Byte offsets follow from 3 floats of position (12 bytes) and 3 of normal (24), so
             // the vertex type must be 32 bytes with this order.
@@ -153,8 +153,8 @@ namespace D3D11Helper
             new InputElementDescription("TEXCOORD",0,Format.R32G32_FLOAT,0,24,InputClassification.VertexData,0)
           };
 
-            var vertex = models.VertexData.ToArray();
-            var index = models.IndexData.ToArray();
+            var vertex = model.VertexData.ToArray();
+            var index = model.IndexData.ToArray();
             var object3D = Object3D.Create(vertex, index, desc, effect, manager);
 
             object3D.SetMaterial(materials);

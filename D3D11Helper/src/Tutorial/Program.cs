@@ -34,7 +34,7 @@ namespace Tutorial
         /// <summary>
         /// A value of 1 or less returns 1, so the i = 0 term is x^0 / 1.
         /// </summary>
-        static double FACT(int n)
+        static double Factorial(int n)
         {
             double res = 1;
             while (n > 1)
@@ -48,7 +48,7 @@ namespace Tutorial
         {
             float res = 0;
             for (int i = 0; i < 10; i++)
-                res += (float)(Math.Pow(x, i) / FACT(i));
+                res += (float)(Math.Pow(x, i) / Factorial(i));
             return res;
         }
         #endregion

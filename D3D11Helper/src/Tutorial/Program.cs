@@ -58,7 +58,7 @@ namespace Tutorial
             // 64 × 64 groups is 4096. Reaching all N elements takes 1024 threads per group.
             const int N = 4194304;           
             DeviceManager device = new DeviceManager();
-            ComputeEffect eff = new ComputeEffect(Application.StartupPath + @"\CSShader.hlsl", "CSMain", device);
+            ComputeEffect effect = new ComputeEffect(Application.StartupPath + @"\CSShader.hlsl", "CSMain", device);
             
             Buffer uavbuffer;
             var uav = HelpFunction.CreateUAV(device, N, sizeof(float) * 4, out uavbuffer);
@@ -66,7 +66,7 @@ namespace Tutorial
             var staging = HelpFunction.CreateStaging(device, N * 4 * sizeof(float));
             device.DeviceContextPointer.CSSetUnorderedAccessViews(0, new int[] { 1 }, new UnorderedAccessView[] { uav });
 
-            eff.Set(device);
+            effect.Set(device);
             Console.WriteLine("STARTING CS Algorithm");
             var timer = new Stopwatch();
             timer.Start();

@@ -52,7 +52,7 @@ namespace D3D11Helper
         /// <param name="manager">device manager</param>
         /// <param name="count">elements</param>
         /// <param name="size">size of each element</param>
-        /// <param name="buffer">h3d buffer to access uav</param>
+        /// <param name="buffer">the structured buffer the uav accesses</param>
         public static UnorderedAccessView CreateUAV(DeviceManager manager, int count, int size,out Buffer buffer)
         {
             BufferDescription bufferDesc = new BufferDescription();

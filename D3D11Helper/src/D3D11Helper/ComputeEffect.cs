@@ -14,8 +14,8 @@ namespace D3D11Helper
         /// </summary>
         public ComputeEffect(string filename,string entry,DeviceManager device)
         {       
-            string file = File.ReadAllText(filename);
-            CSShader = Create(file, entry, device);
+            string code = File.ReadAllText(filename);
+            CSShader = Create(code, entry, device);
         }        
         public void Set(DeviceManager manager)
         {

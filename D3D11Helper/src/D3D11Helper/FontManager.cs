@@ -234,23 +234,23 @@ namespace D3D11Helper
 
                 float u = fontDescription[character - 32].X;
                 float v = fontDescription[character - 32].Y;
-                float u1 = fontDescription[character - 32].Z;
-                float v1 = fontDescription[character - 32].W;
+                float glyphWidth = fontDescription[character - 32].Z;
+                float glyphHeight = fontDescription[character - 32].W;
 
                 // Maps pixels to clip space with y flipped. With x=100 and width=800, that is
                 // 100/800*2-1 = -0.75. Dividing by 256 turns sheet pixels into UV, so u=22 becomes
                 // about 0.086.
                 currentDesc[corner] = new Vector((x + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, u / sheetSize, v / sheetSize);
                 corner++;
-                currentDesc[corner] = new Vector((x + u1 + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + u1) / sheetSize, v / sheetSize);
+                currentDesc[corner] = new Vector((x + glyphWidth + offsetX) / width * 2 - 1, -y / (float)height * 2 + 1, (u + glyphWidth) / sheetSize, v / sheetSize);
                 corner++;
-                // Bottom corners sit v1 pixels below y. Corners run top-left, top-right,
+                // Bottom corners sit glyphHeight pixels below y. Corners run top-left, top-right,
                 // bottom-right, bottom-left, matching the index pattern.
-                currentDesc[corner] = new Vector((x + u1 + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, (u + u1) / sheetSize, (v + v1) / sheetSize);
+                currentDesc[corner] = new Vector((x + glyphWidth + offsetX) / width * 2 - 1, (-y - glyphHeight) / height * 2 + 1, (u + glyphWidth) / sheetSize, (v + glyphHeight) / sheetSize);
                 corner++;
-                currentDesc[corner] = new Vector((x + offsetX) / width * 2 - 1, (-y - v1) / height * 2 + 1, u / sheetSize, (v + v1) / sheetSize);
+                currentDesc[corner] = new Vector((x + offsetX) / width * 2 - 1, (-y - glyphHeight) / height * 2 + 1, u / sheetSize, (v + glyphHeight) / sheetSize);
                 corner++;
-                offsetX += u1;
+                offsetX += glyphWidth;
 
             }
             // WriteDiscard replaces the whole buffer. The full 800-entry array is written,

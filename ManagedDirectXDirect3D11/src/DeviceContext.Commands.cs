@@ -143,7 +143,7 @@ namespace ManagedDirectX.Direct3D11
 
 		public unsafe void RSSetState(RasterizerState state)
 		{
-			GetDeviceContextPointer()->RSSetState(state == null ? null : state.GetRasterizerState2Pointer());
+			GetDeviceContextPointer()->RSSetState(state == null ? null : state.GetRasterizerStatePointer());
 		}
 
 		public unsafe void RSSetViewports(Viewport11[] viewports)

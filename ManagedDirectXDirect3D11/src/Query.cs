@@ -59,7 +59,7 @@ namespace ManagedDirectX.Direct3D11
 		public unsafe RasterizerDescription GetDescription()
 		{
 			D3D11_RASTERIZER_DESC desc;
-			GetRasterizerState2Pointer()->GetDesc(&desc);
+			GetRasterizerStatePointer()->GetDesc(&desc);
 			RasterizerDescription returnValue = new RasterizerDescription();
 			returnValue.FillMode = (FillMode)desc.FillMode;
 			returnValue.CullMode = (CullMode)desc.CullMode;

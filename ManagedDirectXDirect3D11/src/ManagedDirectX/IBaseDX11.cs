@@ -97,10 +97,7 @@ namespace ManagedDirectX
             return (ID3D11ClassLinkage*)IBaseDXPointer;
         }
 
-        /// <summary>
-        /// Despite the name, this returns the pointer as a shader-resource view.
-        /// </summary>
-        public unsafe ID3D11ShaderResourceView* GetDisplayListPointer()
+        public unsafe ID3D11ShaderResourceView* GetShaderResourceViewPointer()
         {
             return (ID3D11ShaderResourceView*)IBaseDXPointer;
         }
@@ -155,10 +152,7 @@ namespace ManagedDirectX
             return (ID3D11DomainShader*)IBaseDXPointer;
         }
 
-        /// <summary>
-        /// Despite the name, this returns the pointer as a command list.
-        /// </summary>
-        public unsafe ID3D11CommandList* GetEffectPointer()
+        public unsafe ID3D11CommandList* GetCommandListPointer()
         {
             return (ID3D11CommandList*)IBaseDXPointer;
         }
@@ -193,7 +187,7 @@ namespace ManagedDirectX
             return (ID3D11PixelShader*)IBaseDXPointer;
         }
 
-        public unsafe ID3D11RasterizerState* GetRasterizerState2Pointer()
+        public unsafe ID3D11RasterizerState* GetRasterizerStatePointer()
         {
             return (ID3D11RasterizerState*)IBaseDXPointer;
         }
@@ -208,10 +202,7 @@ namespace ManagedDirectX
             return (ID3D11VertexShader*)IBaseDXPointer;
         }
 
-        /// <summary>
-        /// Despite the name, this returns the pointer as a thread pump.
-        /// </summary>
-        public unsafe ID3DX11ThreadPump* GetDataInterfacePointer()
+        public unsafe ID3DX11ThreadPump* GetThreadPumpPointer()
         {
             return (ID3DX11ThreadPump*)IBaseDXPointer;
         }

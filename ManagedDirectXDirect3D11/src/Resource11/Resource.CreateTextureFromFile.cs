@@ -17,7 +17,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 			int r;
 			fixed (char* file = fileName)
 			{
-				r = d3dx11.D3DX11CreateTextureFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->resource, &container->result);
+				r = d3dx11.D3DX11CreateTextureFromFileW(device.GetDevicePointer(), file, null, pump.GetThreadPumpPointer(), &container->resource, &container->result);
 			}
 			if (r != 0)
 			{

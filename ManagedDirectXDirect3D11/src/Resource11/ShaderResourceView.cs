@@ -49,7 +49,7 @@ namespace ManagedDirectX.Direct3D11.Resource11
 			int r;
 			fixed (char* file = fileName)
 			{
-				r = d3dx11.D3DX11CreateShaderResourceViewFromFileW(device.GetDevicePointer(), file, null, pump.GetDataInterfacePointer(), &container->resourceView, &container->hr);
+				r = d3dx11.D3DX11CreateShaderResourceViewFromFileW(device.GetDevicePointer(), file, null, pump.GetThreadPumpPointer(), &container->resourceView, &container->hr);
 			}
 			if (r != 0)
 			{

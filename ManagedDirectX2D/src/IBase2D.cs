@@ -321,10 +321,7 @@ namespace ManagedDirectX
             return baseResult;
         }
 
-        /// <summary>
-        /// Returns the pointer as a typography object despite the method name.
-        /// </summary>
-        public unsafe IDWriteTypography* GetInternalInlineTypography()
+        public unsafe IDWriteTypography* GetInternalTypography()
         {
             IDWriteTypography* baseResult;
 
